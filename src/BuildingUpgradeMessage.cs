@@ -1,0 +1,5 @@
+using UnityEngine;
+//建筑升级 子弹窗 
+public class BuildingUpgradeMessage : MonoBehaviour {
+
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+public class ChangeHierarchyOnCode : MonoBehaviour, IPointerClickHandler
+{
+
+    void IPointerClickHandler.OnPointerClick(PointerEventData eventData)
+    {
+        transform.SetAsLastSibling();
+    }
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+//游戏结束
+public class GameEndMessage : MonoBehaviour {
+
+}

@@ -1,0 +1,65 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Mist;
+using cb;
+using UnityEngine.UI;
+using DG.Tweening;
+using UnityEngine.EventSystems;
+/// <summary>
+/// A singleton holding which key groups are allowed. The previous pair is saved on each change so
+/// that Init can restore it.
+/// </summary>
+public class GuideCtrl : MonoBehaviour {
+    public static GuideCtrl Instance;
+    bool mKeyLeft;
+    bool mKeyO;
+    int isNewPlayer;
+
+    Dictionary<string, int> isFrist = new Dictionary<string, int>();
+     bool mKeyLR = true;
+     bool mKeyOK = true;
+    
+    
+    void Awake() {
+        Instance = this;
+        GuideHallManger.Instance.initJsonDat();
+
+
+
+    }
+
+    public bool isAllowLR() {
+        return mKeyLR;
+    }
+
+    public bool isAllowOK() {
+        return mKeyOK;
+    }
+
+    /// <summary>
+    /// Only one level of history is kept. Calling this twice and then Init restores the middle
+    /// state, not the original.
+    /// </summary>
+    public void ChangerKeyAllow(bool one, bool two) {
+        mKeyLeft = mKeyLR;
+        mKeyO = mKeyOK;
+        mKeyLR = one;
+        mKeyOK = two;
+    }
+
+    public void Init() {
+        ChangerKeyAllow(mKeyLeft, mKeyO);
+    }
+    public string GetOnSeleadObj(){
+        // Throws when nothing is selected.
+        return EventSystem.current.currentSelectedGameObject.name;
+    }
+    void Start() {
+
+
+    }
+
+    void OnDisable() {
+        GuideHallManger.Instance.OnDisable();
+    }
+}

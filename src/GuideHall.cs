@@ -1,0 +1,181 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using cb;
+using DG.Tweening;
+/// <summary>
+/// The hall tutorial. mPopCount counts the popups currently open, and while it is above zero keys
+/// are ignored and the free guide is paused.
+/// </summary>
+public class GuideHall : MonoBehaviour, KeyInputListener {
+    #region 当前页面的GameObject
+    Image mBorderImage;
+    Button mGuideButton;
+    Image mHallNotice;
+    GameObject mHallNotice_1;
+    GameObject mRankNotice;
+    GameObject mRankNotice_1;
+    GameObject mFreMatchNotice;
+    GameObject mNewPlayNotice;
+    bool isNext_1;
+    bool isNext_1_2;
+    GameObject mTaskPanel;
+    int mPopCount;
+    #endregion
+
+
+    #region 单例唯一性
+    public static GuideHall Intance;
+    void Awake() {
+        Intance = this;
+        mHallNotice = this.transform.Find("Bg").GetComponent<Image>();
+        mHallNotice_1 = mHallNotice.transform.Find("sprite").gameObject;
+        FalseUI(mHallNotice_1);
+        mRankNotice = this.transform.Find("NotcieRank").gameObject;
+        mRankNotice_1 = mRankNotice.transform.Find("sprite").gameObject;
+        FalseUI(mRankNotice_1);
+        mFreMatchNotice = this.transform.Find("NoticeFreMatch").gameObject;
+        mNewPlayNotice = this.transform.Find("NoticeNewPlayer").gameObject;
+        mBorderImage = this.transform.parent.Find("NewbieTutorial/HightImage").GetComponent<Image>();
+        mGuideButton = this.transform.parent.Find("NewbieTutorial").GetChild(1).GetComponent<Button>();
+        mTaskPanel = this.transform.parent.parent.Find("UI_Task").gameObject;
+    }
+    void OnEnable() {
+        // Once the tutorial has been seen, this hides itself before registering, so it never
+        // listens for keys.
+        if (!GuideHallManger.Instance.isFrist("LogicGuideGame")) {
+            this.gameObject.SetActive(false);
+            return;
+        }
+        InputKeyManager.Instance.register(this);
+        UnityEngine.EventSystems.EventSystem.current.SetSelectedGameObject(null);
+
+    }
+    #endregion
+    // Use this for initialization
+    void Start() {
+
+    }
+    #region
+    void FalseUI(GameObject f) {
+        f.SetActive(false);
+    }
+
+    void TrueUI(GameObject t) {
+        t.SetActive(true);
+    }
+    public void startFreeGuide() {
+        StartCoroutine(FreeStarBty());
+    }
+
+    public void startHomeGuide() {
+        StartCoroutine(HomeStarBty());
+    }
+
+    public void popWindow(bool pop) {
+        if (pop) {
+            mPopCount++;
+            isNext_1 = false;
+            StopCoroutine("FreeStarBty");
+        } else {
+            mPopCount--;
+            // The free guide restarts only when the last popup closes. An extra close would push
+            // the count negative, and it would then never reach 0 again.
+            if (mPopCount == 0) {
+                isNext_1 = true;
+                isNext_1_2 = false;
+                // The string form is needed so StopCoroutine("FreeStarBty") can stop it. The
+                // instance started by startFreeGuide is not started by name.
+                StartCoroutine("FreeStarBty");
+            }
+        }
+
+
+    }
+    #endregion
+    IEnumerator FreeStarBty() {
+
+        isNext_1 = false;
+        GuideCtrl.Instance.ChangerKeyAllow(false, false);
+
+        isNext_1_2 = false;
+        yield return new WaitForSeconds(2F);
+        Debug.Log("提示出现");
+        this.transform.GetChild(0).gameObject.SetActive(true);
+        GuideCtrl.Instance.ChangerKeyAllow(true, true);
+        isNext_1 = true;
+
+        while (true) {
+            // It yields before checking, so a key released in the same frame that the hint
+            // appeared still gets one frame before the hint closes.
+            yield return new WaitForFixedUpdate();
+            if (isNext_1_2) {
+                this.transform.GetChild(0).gameObject.SetActive(false);
+                break;
+            }
+        }
+        isNext_1 = false;
+        isNext_1_2 = false;
+    }
+    IEnumerator HomeStarBty() {
+        // This stops the free hint so that only the home hint (child 1) is active.
+        StopCoroutine("FreeStarBty");
+        this.transform.GetChild(0).gameObject.SetActive(false);
+        isNext_1 = false;
+        this.transform.GetChild(1).gameObject.SetActive(true);
+        GuideCtrl.Instance.ChangerKeyAllow(true, true);
+        isNext_1_2 = false;
+        while (true) {
+            isNext_1 = true;
+            yield return new WaitForFixedUpdate();
+            if (isNext_1_2) {
+                this.transform.GetChild(1).gameObject.SetActive(false);
+                break;
+            }
+        }
+        isNext_1 = false;
+        isNext_1_2 = false;
+
+    }
+
+    #region
+    void OnDisable() {
+
+        InputKeyManager.Instance.unregister(this);
+        GuideCtrl.Instance.ChangerKeyAllow(true, true);
+        FalseUI(mHallNotice.gameObject);
+        FalseUI(mRankNotice);
+        FalseUI(mFreMatchNotice);
+        FalseUI(mNewPlayNotice);
+        // No coroutine named StartGuide exists in this class, so this call has no effect.
+        StopCoroutine("StartGuide");
+
+    }
+    #endregion
+
+    // Update is called once per frame
+    void Update() {
+      
+    }
+
+    public bool keyPressed(Key key) {
+        return false;
+    }
+
+    public bool keyReleased(Key key) {
+  
+
+        if(mPopCount >0){
+            return false;
+        }
+
+        // Any key except Back closes the current hint.
+        if (isNext_1 && key != Key.Back) {
+            isNext_1_2 = true;
+            return true;
+        }
+        return false;
+    }
+
+}

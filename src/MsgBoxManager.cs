@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class MsgBoxManager : Singleton<MsgBoxManager>
+{
+    public MsgBoxManager()
+    { }
+
+	/// <summary>
+	/// Empty body; calling update changes nothing.
+	/// </summary>
+	public void  update () 
+    {
+	}
+}

@@ -1,0 +1,1 @@
+using UnityEngine;public class Name3DText:MonoBehaviour{private Transform mTarget;private TextMesh mText;void Awake(){mTarget=Camera.main.transform;mText=GetComponent<TextMesh>();}public void setName(string name){mText.text=name;}void Update(){transform.LookAt(mTarget);transform.Rotate(0f,180f,0f);}}
