@@ -12,6 +12,7 @@ public class CustomAIPath : AIPath
 {
     public delegate void ContinueMove();
     public ContinueMove continueMove;
+    public PlayerController.OnTargetArrived onTargetArrived;
 	
     Player mPlayer;
 
@@ -56,6 +57,11 @@ public class CustomAIPath : AIPath
         {
             transform.Translate(direction * Time.deltaTime, Space.World);
         }
+    }
+
+    public override void OnTargetReached()
+    {
+        if (onTargetArrived != null) onTargetArrived();
     }
 
     protected Vector3 CalculateVelocity(Vector3 currentPosition)

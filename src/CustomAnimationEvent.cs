@@ -32,7 +32,7 @@ public class CustomAnimationEvent : MonoBehaviour
 
         // The tick count makes the timer name unique among copies with the same name.
         mTimerName = gameObject.name + Utility.GetTickCount();
-        Singleton<TimerManager>.Instance.addTimer(mTimerName, 0, 5.0f, finish);
+        Singleton<TimerManager>.Instance.addTimer(mTimerName, 0, 5.0f, finish, null);
     }
 
     public void setCallback(OnEvent down,OnEvent up)

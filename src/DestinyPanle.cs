@@ -10,7 +10,9 @@ public class DestinyPanle : MonoBehaviour
     public enum MessageType
     {
         Left,
-        Right
+        Right,
+        // The left card, which slides right to the middle when chosen.
+        FortuneMessage = Left
     }
     MessageType mType;
     /// <summary>

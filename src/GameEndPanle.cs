@@ -1,8 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using Monopoly;
-using Pathfinding.Serialization.JsonFx;
-using UnityEngine.Networking;
 using UnityEngine.EventSystems;
 
 /// <summary>

@@ -1,7 +1,5 @@
 using UnityEngine;
-using UnityEngine.Networking;
 using UnityEngine.UI;
-using Pathfinding.Serialization.JsonFx;
 using UnityEngine.EventSystems;
 using Monopoly;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using cb;
 /// <summary>
 /// The character creation tutorial runs only the first time. mKey holds the single key that
 /// advances the current step.

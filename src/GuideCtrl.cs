@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Mist;
-using cb;
 using UnityEngine.UI;
 using DG.Tweening;
 using UnityEngine.EventSystems;

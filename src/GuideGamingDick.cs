@@ -1,5 +1,4 @@
 using UnityEngine;
-using Obdavex.Core;
 
 public class GuideGamingDick : MonoBehaviour {
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using Obdavex.Core;
 
 /// <summary>
 /// Final tutorial step that shows the end hint, waits for any direction key, then opens the

@@ -4,8 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using DG.Tweening;
-using cb;
-using Mist;
 
 /// <summary>
 /// Drives the tutorial steps for building a house, using a card, upgrading and the last land

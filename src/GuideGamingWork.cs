@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using DG.Tweening;
-using cb;
 /// <summary>
 /// Covers the work step of the tutorial and the dice prompt that follows it.
 /// </summary>

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using cb;
 using DG.Tweening;
 /// <summary>
 /// The hall tutorial. mPopCount counts the popups currently open, and while it is above zero keys

@@ -39,7 +39,7 @@ public class JailPanle : MonoBehaviour
         }
         mTime = time;
         // The coroutine is started by name, so renaming CountTime breaks this call silently.
-        base.StartCoroutine("CountTime", mTime);
+        base.StartCoroutine("CountTime", (int)mTime);
     }
 
     /// <summary>

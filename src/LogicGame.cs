@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 
 using Monopoly;
-using Game;
 
 /// <summary>
 /// 游戏逻辑
@@ -95,7 +94,7 @@ public class LogicGame : ILogic
             case LoadingStatus.LS_Map:
                 //地图加载代码
                 MapManager.Instance.initialise();
-                foreach (BlockInfo info in mRoomData.MapInfo.BlockList)
+                foreach (Monopoly.BlockInfo info in mRoomData.MapInfo.BlockList)
                 {
                     MapManager.Instance.addBlock(info);
                 }

@@ -64,7 +64,7 @@ public class LogicHomeGame : LogicGame
             case LoadingStatus.LS_Map:
                 Singleton<MapManager>.Instance.initialise();
                 
-                foreach (BlockInfo bi in mRoomData.MapInfo.BlockList)
+                foreach (Monopoly.BlockInfo bi in mRoomData.MapInfo.BlockList)
                 {
                     Singleton<MapManager>.Instance.addBlock(bi);
                 }

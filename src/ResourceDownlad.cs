@@ -95,7 +95,7 @@ public class ResourceDownlad
                     }
                     catch (Exception e)
                     {
-                        Debug.LogError(e.Message);
+                        UnityEngine.Debug.LogError(e.Message);
                     }
 
                 }

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using Monopoly;
 using System.Collections.Generic;
-using Pathfinding.JsonFx;
 using System;
 using UnityEngine.EventSystems;
 
@@ -294,7 +293,7 @@ public class RolePanle : MonoBehaviour ,KeyInputListener
 		}
 		else
 		{
-			Singleton<UIManager>.Instance.openCommonMsg("BuyCardFailed",UIComomMsg.Type.OK,response.Error);
+			Singleton<UIManager>.Instance.openCommonMsg("BuyCardFailed",UIComomMsg.Type.OK,response.Error, null, null);
 		}
 	}
 
@@ -475,7 +474,7 @@ public class RolePanle : MonoBehaviour ,KeyInputListener
 	{
 	}
 
-	public bool keyPressed(KeyInputManager.Key key)
+	public bool keyPressed(Key key)
 	{
 		return false;
 	}
@@ -485,16 +484,16 @@ public class RolePanle : MonoBehaviour ,KeyInputListener
 		role.popWindow(false);
 	}
 
-	public bool keyReleased(KeyInputManager.Key key)
+	public bool keyReleased(Key key)
 	{
-		if(key == KeyInputManager.Key.Back)
+		if(key == Key.Back)
 		{
 			// While the first guide is still pending, Back is consumed and does nothing.
 			if(Singleton<GuideHallManger>.Instance.isFrist("LogicGuideGame"))
 			{
 				return true;
 			}
-			Singleton<UIManager>.Instance.openCommonMsg("HallPanelNotice",UIComomMsg.Type.OKAndCancel,"是否确定返回大厅？",onReturn);
+			Singleton<UIManager>.Instance.openCommonMsg("HallPanelNotice",UIComomMsg.Type.OKAndCancel,"是否确定返回大厅？",onReturn, null);
 			return true;
 		}
 

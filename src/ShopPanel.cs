@@ -2,7 +2,6 @@ using UnityEngine;
 using Monopoly;
 using System.Collections.Generic;
 using DG.Tweening;
-using Pathfinding.JsonFx;
 using System;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
@@ -18,7 +17,10 @@ public class ShopPanel : MonoBehaviour ,KeyInputListener
 		ShopCount,
 		ShopMoney,
 		ShopCardPage,
-		None
+		None,
+		// The play-count shop, by the names the hall and shop items use.
+		Mod = ShopCount,
+		GoldTab = ShopCount
 	}
 
 	private Text mTitle;
@@ -52,11 +54,11 @@ public class ShopPanel : MonoBehaviour ,KeyInputListener
 
 		if(response.Result == 0)
 		{
-			Singleton<UIManager>.Instance.openCommonMsg("BuyCardFailed",UIComomMsg.Type.OK,"购买成功",clickCallBack);
+			Singleton<UIManager>.Instance.openCommonMsg("BuyCardFailed",UIComomMsg.Type.OK,"购买成功",clickCallBack, null);
 		}
 		else
 		{
-			Singleton<UIManager>.Instance.openCommonMsg("BuyCardFailed",UIComomMsg.Type.OK,response.Error);
+			Singleton<UIManager>.Instance.openCommonMsg("BuyCardFailed",UIComomMsg.Type.OK,response.Error, null, null);
 		}
 	}
 
@@ -110,14 +112,14 @@ public class ShopPanel : MonoBehaviour ,KeyInputListener
 		}
 	}
 
-	public bool keyPressed(KeyInputManager.Key key)
+	public bool keyPressed(Key key)
 	{
 		return false;
 	}
 
-	public bool keyReleased(KeyInputManager.Key key)
+	public bool keyReleased(Key key)
 	{
-		if(key == KeyInputManager.Key.Back)
+		if(key == Key.Back)
 		{
 			gameObject.SetActive(false);
 			EventSystem.current.SetSelectedGameObject(mSelectedObj);

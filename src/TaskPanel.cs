@@ -4,7 +4,6 @@ using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using Monopoly;
 using System.Collections.Generic;
-using Pathfinding.JsonFx;
 using DG.Tweening;
 
 /// <summary>
@@ -162,14 +161,14 @@ public class TaskPanel : MonoBehaviour,KeyInputListener {
 		gameObject.SetActive(false);
 	}
 
-	public bool keyPressed(KeyInputManager.Key key)
+	public bool keyPressed(Key key)
 	{
 		return false;
 	}
 
-	public bool keyReleased(KeyInputManager.Key key)
+	public bool keyReleased(Key key)
 	{
-		if(key == KeyInputManager.Key.Back)
+		if(key == Key.Back)
 		{
 			gameObject.SetActive(false);
 			mhp.onSelectedObj();

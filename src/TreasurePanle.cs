@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using Monopoly;
 using System.Collections.Generic;
-using Pathfinding.JsonFx;
 using DG.Tweening;
 using UnityEngine.UI;
 

@@ -1,0 +1,9 @@
+/// <summary>
+/// Connection callbacks of SocketEngine.
+/// </summary>
+public interface ISocketInterface
+{
+    void onConnectSuccess();
+    void onConnectFailed();
+    void onDisconnected();
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// Receives keys from InputKeyManager; returning true consumes the key.
+/// </summary>
+public interface KeyInputListener
+{
+    bool keyPressed(Key key);
+    bool keyReleased(Key key);
+}
