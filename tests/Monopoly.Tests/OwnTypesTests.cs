@@ -69,6 +69,43 @@ public class OwnTypesTests
         Assert.Equal(1, count);
     }
 
+    class BreakListener : KeyInputListener
+    {
+        public bool gotBreak;
+        public bool keyPressed(Key key) { return false; }
+        public bool keyReleased(Key key)
+        {
+            if (key == Key.BREAK)
+            {
+                gotBreak = true;
+                return true;
+            }
+            return false;
+        }
+    }
+
+    class KeyDriver : MonoBehaviour
+    {
+        void Update() { InputKeyManager.Instance.update(); }
+    }
+
+    [Fact]
+    public void EscapeReachesAListenerTestingBreak()
+    {
+        InputKeyManager.Instance.globalInit();
+        BreakListener listener = new BreakListener();
+        InputKeyManager.Instance.register(listener);
+        GameObject driver = new GameObject("OwnTypes.KeyDriver");
+        driver.AddComponent<KeyDriver>();
+        Host.Press(KeyCode.Escape);
+        Host.Step(0.02f);
+        Host.Release(KeyCode.Escape);
+        Host.Step(0.02f);
+        Object.Destroy(driver);
+        InputKeyManager.Instance.unregister(listener);
+        Assert.True(listener.gotBreak);
+    }
+
     [Fact]
     public void EncodeGivesAQrCodeThatDecodesToTheText()
     {
