@@ -268,7 +268,7 @@ public class SocketEngine
             {
                 // 10060 (timeout) and 10035 (would block) mean no data yet and are not treated as
                 // a disconnect.
-                if (se.ErrorCode == 10060 || se.ErrorCode == 10035)
+                if ((int)se.SocketErrorCode == 10060 || (int)se.SocketErrorCode == 10035)
                 {
                     num = 0;
                 }
