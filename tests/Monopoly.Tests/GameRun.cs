@@ -37,6 +37,25 @@ sealed class GameRun : IDisposable
         Host.Start("Main");
     }
 
+    public const string WaitBox = "Main/UIRoot/SecondaryCanvas/UIWaitMsg(Clone)";
+    public const string Login = "Main/UIRoot/UI_Canvas/UI_Login_1(Clone)";
+    public const string Hall = "Main/UIRoot/UI_Canvas/UI_Gamelobby(Clone)";
+
+    /// <summary>A new user's way in: device login, random name, create the role; returns when the hall shows.</summary>
+    public void EnterHall()
+    {
+        Until(() => Server.Received.Count > 0 && Find(WaitBox) == null);
+        Assert.Equal("BtyFacility", Selected.name);
+        Press(KeyCode.Return);
+        Until(() => Find(Login + "/UI_CreateRole") != null);
+        Press(KeyCode.Return);
+        Until(() => Text(Login + "/UI_CreateRole/InputName/Text_Name") != "");
+        Press(KeyCode.DownArrow);
+        Press(KeyCode.DownArrow);
+        Press(KeyCode.Return);
+        Until(() => Find(Hall) != null);
+    }
+
     /// <summary>Runs frames until the condition holds; fails after the given real time.</summary>
     public void Until(Func<bool> condition, double seconds = 10)
     {

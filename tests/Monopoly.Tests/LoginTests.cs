@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -8,10 +9,9 @@ public class LoginTests
     {
         using (GameRun game = new GameRun())
         {
-            game.Until(() => game.Server.Received.Count > 0 && game.Find("Main/UIRoot/SecondaryCanvas/UIWaitMsg(Clone)") == null);
-            Assert.Equal("BtyFacility", game.Selected.name);
-            game.Press(KeyCode.Return);
-            game.Until(() => game.Find("Main/UIRoot/UI_Canvas/UI_Login_1(Clone)/UI_CreateRole") != null);
+            game.EnterHall();
+            string name = game.Server.Received.OfType<Logon.CreateRoleRequest>().Single().Name;
+            game.Until(() => game.Text(GameRun.Hall + "/UI_Hall/RoleImage/NameText") == name);
         }
     }
 }
