@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using Google.Protobuf;
 using Google.Protobuf.WellKnownTypes;
 using Monopoly;
@@ -49,5 +51,46 @@ public class ProtocolTests
         Assert.Equal("type.googleapis.com/monopoly.MoneyUpdate", back.Data[1].TypeUrl);
         Assert.Equal(login, back.Data[0].Unpack<Logon.LoginRequest>());
         Assert.Equal(money, back.Data[1].Unpack<MoneyUpdate>());
+    }
+
+    /// <summary>A mission with one handler, registered by type name as the game's missions do.</summary>
+    class MoneyMission : SocketMission
+    {
+        public MoneyUpdate Got;
+        public MoneyMission() { addMsgProcessFunc("monopoly.MoneyUpdate", a => Got = a.Unpack<MoneyUpdate>()); }
+        public void Send(IMessage m) { send(Any.Pack(m)); }
+    }
+
+    [Fact]
+    public void FrameReadBySocketEngineReachesTheHandlerOfItsType()
+    {
+        TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+        server.Start();
+        MoneyMission mission = new MoneyMission();
+        mission.init("127.0.0.1", ((IPEndPoint)server.LocalEndpoint).Port);
+        mission.Send(new GameReady());   // connects, then writes the queued request
+        using (TcpClient peer = server.AcceptTcpClient())
+        {
+            NetworkStream s = peer.GetStream();
+            byte[] len = new byte[4];
+            s.ReadExactly(len);
+            byte[] body = new byte[BitConverter.ToInt32(len, 0)];
+            s.ReadExactly(body);
+            Assert.Equal("type.googleapis.com/monopoly.GameReady", wrap.Parser.ParseFrom(body).Data.Single().TypeUrl);
+
+            MoneyUpdate money = new MoneyUpdate { Uid = "u", Count = 7 };
+            wrap w = new wrap();
+            w.Data.Add(Any.Pack(money));
+            byte[] reply = w.ToByteArray();
+            s.Write(BitConverter.GetBytes(reply.Length).Concat(reply).ToArray());
+            for (int i = 0; i < 500 && mission.Got == null; i++)
+            {
+                System.Threading.Thread.Sleep(10);
+                mission.update();
+            }
+            Assert.Equal(money, mission.Got);
+            mission.destroy();
+        }
+        server.Stop();
     }
 }
