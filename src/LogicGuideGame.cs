@@ -295,7 +295,7 @@ public class LogicGuideGame : LogicGame
     /// </summary>
     public override void useCard(int cardID)
     {
-        CardInfo c = mHand.Find(x => x.Cid == cardID) ?? card(cardID);
+        CardInfo c = mHand.Find(x => x.Cid == cardID);
         mHand.Remove(c);
         mMe.showPathNumber(false);
         stamina(mMe, -c.Consume);
