@@ -1,4 +1,5 @@
 using System.Linq;
+using GameServers;
 using UnityEngine;
 using Xunit;
 
@@ -12,6 +13,48 @@ public class LoginTests
             game.EnterHall();
             string name = game.Server.Received.OfType<Logon.CreateRoleRequest>().Single().Name;
             game.Until(() => game.Text(GameRun.Hall + "/UI_Hall/RoleImage/NameText") == name);
+        }
+    }
+
+    [Fact]
+    public void SecondStartLogsInWithTheSavedToken()
+    {
+        Server server = Server.Start(0);
+        try
+        {
+            string data;
+            using (GameRun game = new GameRun(server)) { game.EnterHall(); data = game.DataPath; }
+            // The role exists now: the device login gets the token, which is saved.
+            using (GameRun game = new GameRun(server, data))
+            {
+                game.Until(() => game.Find(GameRun.WaitBox) == null && game.Selected != null && game.Selected.name == "BtyFacility");
+                game.Press(KeyCode.Return);
+                game.Until(() => game.Find(GameRun.Hall) != null);
+            }
+            int before = server.Received.OfType<Logon.LoginRequest>().Count();
+            using (GameRun game = new GameRun(server, data))
+            {
+                game.Until(() => game.Find(GameRun.Hall) != null);
+                Logon.LoginRequest login = server.Received.OfType<Logon.LoginRequest>().Skip(before).Single();
+                Assert.Equal(PlayerPrefs.GetString(ClientConfig.DeviceID), login.Token);
+                Assert.NotEqual("", login.Token);
+            }
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
+    public void RefusedTokenIsDeletedAndTheLoginScreenStays()
+    {
+        string data = System.IO.Directory.CreateTempSubdirectory("monopoly").FullName;
+        System.Environment.SetEnvironmentVariable("MONOPOLY_DATA", data);
+        PlayerPrefs.SetString(ClientConfig.DeviceID, "stale");
+        using (GameRun game = new GameRun(null, data))
+        {
+            game.Until(() => game.Server.Received.OfType<Logon.LoginRequest>().Any() && game.Find(GameRun.WaitBox) == null);
+            Assert.Equal("stale", game.Server.Received.OfType<Logon.LoginRequest>().Single().Token);
+            Assert.Equal("", PlayerPrefs.GetString(ClientConfig.DeviceID));
+            Assert.NotNull(game.Find(GameRun.Login + "/BG_Image/Facility/BtyFacility"));
         }
     }
 }
