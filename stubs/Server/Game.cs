@@ -48,7 +48,7 @@ sealed class Lot
 
 sealed class Game
 {
-    const int RollCost = 5, StaminaMax = 30, StaminaRegain = 3, PrisonSeconds = 30;
+    const int RollCost = 4, StaminaMax = 30, StaminaRegain = 3, PrisonSeconds = 30;
     const long StartBonus = 200000, BotReserve = 300000;
     const int Control = 1, Roadblock = 2, Snail = 3;
 
@@ -116,7 +116,10 @@ sealed class Game
             Play();
             while (true) Next(-1);      // the match is over: wait for the client to leave
         }
-        catch (Exception e) when (e is Closed || e is IOException || e is SocketException || e is ObjectDisposedException) { }
+        catch (Exception e)
+        {
+            if (!(e is Closed || e is IOException || e is SocketException || e is ObjectDisposedException)) Console.Error.WriteLine("game server: " + e);
+        }
         finally
         {
             mConn.Close();
@@ -238,7 +241,8 @@ sealed class Game
             for (int i = 0; i < mRoom.Roles.Count; i++)
             {
                 var r = Server.Roles.First(x => x.Id == mRoom.Roles[i]);
-                seats.Add(NewSeat(i == 0 ? a.Uid : a.Uid + "-" + (i + 1), (i + 1) + "P", r.Model, r.Model));
+                // not the login uid: the HUDs mark the turn of every uid but that one
+                seats.Add(NewSeat(a.Uid + "-" + (i + 1), (i + 1) + "P", r.Model, r.Model));
             }
         }
         return seats;

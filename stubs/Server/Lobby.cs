@@ -14,7 +14,7 @@ using Logon;
 sealed class Account
 {
     public string Cid, Uid, Token, Nick, Avatar;
-    public long Money = 5000000, Plays = 3, Credits;
+    public long Money, Plays = 3, Credits;
     public int Games, Wins, TaskBits;
     public List<CardInfo> Cards = new List<CardInfo>();
 }
@@ -28,7 +28,7 @@ sealed class Product
 
 public sealed partial class Server
 {
-    internal const long Ticket = 100000;
+    internal const long Ticket = 1500000;     // the hall shows "入场费150万"
     const string Loopback = "127.0.0.1";
 
     readonly List<Account> mAccounts = new List<Account>();
@@ -65,9 +65,12 @@ public sealed partial class Server
         return NameA[Random.Shared.Next(NameA.Length)] + NameB[Random.Shared.Next(NameB.Length)] + Random.Shared.Next(100, 1000);
     }
 
+    /// <summary>Money a new account starts with.</summary>
+    public long AccountMoney { get; set; } = 5000000;
+
     Account NewAccount(string cid, string nick, string avatar)
     {
-        Account a = new Account { Cid = cid, Uid = (++mNext).ToString(), Token = Guid.NewGuid().ToString("N"), Nick = nick, Avatar = avatar };
+        Account a = new Account { Cid = cid, Uid = (++mNext).ToString(), Token = Guid.NewGuid().ToString("N"), Nick = nick, Avatar = avatar, Money = AccountMoney };
         mAccounts.Add(a);
         return a;
     }
@@ -158,17 +161,14 @@ public sealed partial class Server
         }
     }
 
-    /// <summary>Ranked players (at least one game) by credits, the top five plus the asking player's own row.</summary>
+    /// <summary>Ranked players (at least one game) by credits: the top five, then the asking player's own row if lower.</summary>
     List<RankInfo> Ranks(Account me)
     {
         List<Account> ranked = mAccounts.Where(a => a.Games > 0).OrderByDescending(a => a.Credits).ThenByDescending(a => a.Money).ToList();
         List<RankInfo> list = new List<RankInfo>();
-        foreach (Account a in ranked.Take(5).Concat(ranked.Skip(5).Where(a => a == me)).Concat(me.Games == 0 ? new[] { me } : new Account[0]))
-        {
-            int index = a.Games > 0 ? ranked.IndexOf(a) + 1 : -1;
-            list.Add(new RankInfo { Uid = a.Uid, Name = a.Nick, Avatar = a.Avatar, Index = index, Credits = (int)a.Credits,
-                WinCount = a.Wins, LostCount = a.Games - a.Wins, WinRate = a.Games > 0 ? a.Wins * 100 / a.Games : 0, Txt = a.Credits.ToString() });
-        }
+        foreach (Account a in ranked.Take(5).Concat(ranked.Skip(5).Where(a => a == me)))
+            list.Add(new RankInfo { Uid = a.Uid, Name = a.Nick, Avatar = a.Avatar, Index = ranked.IndexOf(a) + 1, Credits = (int)a.Credits,
+                WinCount = a.Wins, LostCount = a.Games - a.Wins, WinRate = a.Wins * 100 / a.Games, Txt = a.Credits.ToString() });
         return list;
     }
 

@@ -127,7 +127,10 @@ public sealed partial class Server
                 }
             }
         }
-        catch (Exception e) when (e is IOException || e is SocketException || e is ObjectDisposedException || e is EndOfStreamException) { }
+        catch (Exception e)
+        {
+            if (!(e is IOException || e is SocketException || e is ObjectDisposedException)) Console.Error.WriteLine("server: " + e);
+        }
         finally
         {
             c.Close();
@@ -171,11 +174,11 @@ public sealed partial class Server
                 ns.Write(Encoding.ASCII.GetBytes(head));
                 ns.Write(body);
             }
-            catch (Exception e) when (e is IOException || e is SocketException || e is FormatException) { }
+            catch (Exception) { }
         }
     }
 
-    /// <summary>Usage: Server [port | path/to/Config.xml] [--update]. Default: Assets/StreamingAssets/Config.xml beside the binary.</summary>
+    /// <summary>Usage: Server [port | path/to/Config.xml] [--update] [--rounds=N]. Default: Assets/StreamingAssets/Config.xml beside the binary.</summary>
     public static void Main(string[] args)
     {
         string arg = args.FirstOrDefault(a => !a.StartsWith("--"));
@@ -187,6 +190,8 @@ public sealed partial class Server
         }
         Server s = Start(port);
         s.ForcedUpdate = args.Contains("--update");
+        string rounds = args.FirstOrDefault(a => a.StartsWith("--rounds="));
+        if (rounds != null) s.MaxRounds = int.Parse(rounds.Substring(9));
         s.Verbose = true;
         Console.WriteLine("login 127.0.0.1:" + s.LoginPort + "  hall 127.0.0.1:" + s.HallPort + "  game 127.0.0.1:" + s.GamePort
             + "  http 127.0.0.1:" + s.HttpPort + (s.ForcedUpdate ? "  (forced update on)" : ""));
@@ -214,6 +219,7 @@ sealed class Conn
     /// <summary>Sends the messages in order, in as few frames as keep each under the client's 8 KB buffer.</summary>
     public void Send(params IMessage[] msgs)
     {
+        if (msgs.Length == 0) return;
         List<wrap> frames = new List<wrap> { new wrap() };
         int size = 0;
         foreach (IMessage m in msgs)
