@@ -204,7 +204,7 @@ public class HallMission : SocketMission
         Monopoly.MatchHomeGameResponse res = any.Unpack<Monopoly.MatchHomeGameResponse>();
         if (res.Result != 0)
         {
-            Singleton<EventDispatcher>.Instance.DispatchEvent(EventNames.MatchGameResponseEvent, res.Error);
+            Singleton<EventDispatcher>.Instance.DispatchEvent(EventNames.MatchHomeGameResponseEvent, res.Error);
         }
         else
         {

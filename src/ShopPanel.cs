@@ -64,8 +64,8 @@ public class ShopPanel : MonoBehaviour ,KeyInputListener
 
 	public void clickCallBack()
 	{
-		EventSystem.current.SetSelectedGameObject(mSelectedObj);
 		gameObject.SetActive(false);
+		EventSystem.current.SetSelectedGameObject(mSelectedObj);
 	}
 
 	/// <summary>
