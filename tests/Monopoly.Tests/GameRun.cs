@@ -105,6 +105,10 @@ sealed class GameRun : IDisposable
     public void Dispose()
     {
         Host.Quit();
+        // Tear Main down now, while this run's data folder and singletons hold: its OnDisables save the
+        // tutorial flags, which must not land in the next run's fresh folder.
+        UnityEngine.Object.Destroy(Find("Main"));
+        Frame();
         if (mOwnServer) Server.Stop();
     }
 }
