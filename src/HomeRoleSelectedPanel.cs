@@ -239,27 +239,15 @@ public class HomeRoleSelectedPanel : MonoBehaviour, KeyInputListener
         int selectedIndex = mCurrentSelectedRole.index;
         mRoleDescText.text = mCurrentSelectedRole.getDesc();
 
-        bool updateBGType = false;
         // Keeps the selection inside a visible window of four roles starting at
         // mFirstShowRoleIndex, moving the window one step when the focus goes past either edge.
         if (selectedIndex > mFirstShowRoleIndex + 3)
         {
             mFirstShowRoleIndex++;
-            updateBGType = true;
         }
         if (selectedIndex < mFirstShowRoleIndex)
         {
             mFirstShowRoleIndex--;
-            updateBGType = true;
-        }
-
-        if (updateBGType)
-        {
-            for (int i = 0; i < mRoleList.Count; i++)
-            {
-                RoleChoiceMessage rcm = mRoleList[i].GetComponent<RoleChoiceMessage>();
-                rcm.updateBGType(mFirstShowRoleIndex);
-            }
         }
 
         mRoleData = data;

@@ -14,7 +14,7 @@ using Logon;
 sealed class Account
 {
     public string Cid, Uid, Token, Nick, Avatar;
-    public long Money, Plays = 3, Credits;
+    public long Money, Plays, Credits;
     public int Games, Wins, TaskBits;
     public List<CardInfo> Cards = new List<CardInfo>();
 }
@@ -67,10 +67,12 @@ public sealed partial class Server
 
     /// <summary>Money a new account starts with.</summary>
     public long AccountMoney { get; set; } = 5000000;
+    /// <summary>Home-mode plays a new account starts with.</summary>
+    public long AccountPlays { get; set; } = 3;
 
     Account NewAccount(string cid, string nick, string avatar)
     {
-        Account a = new Account { Cid = cid, Uid = (++mNext).ToString(), Token = Guid.NewGuid().ToString("N"), Nick = nick, Avatar = avatar, Money = AccountMoney };
+        Account a = new Account { Cid = cid, Uid = (++mNext).ToString(), Token = Guid.NewGuid().ToString("N"), Nick = nick, Avatar = avatar, Money = AccountMoney, Plays = AccountPlays };
         mAccounts.Add(a);
         return a;
     }
