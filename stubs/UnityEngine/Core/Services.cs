@@ -183,7 +183,7 @@ namespace UnityEngine
     {
         public static string deviceUniqueIdentifier
         {
-            get { return Environment.GetEnvironmentVariable("MONOPOLY_DEVICE_ID") ?? Environment.MachineName.ToLowerInvariant(); }
+            get { return Environment.MachineName.ToLowerInvariant(); }
         }
         public static string deviceName { get { return Environment.MachineName; } }
         public static string operatingSystem { get { return Environment.OSVersion.ToString(); } }
