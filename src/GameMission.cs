@@ -306,6 +306,7 @@ public class GameMission : SocketMission
         // currentUid now follows whoever's turn it is, and every later request and per-player
         // sound uses it.
         this.mMain.currentUid = response.Uid;
+        this.mMain.onBetBegin();
         Singleton<EventDispatcher>.Instance.DispatchEvent(EventNames.BetActiveEvent, data.Unpack<GameBetBegin>());
     }
 

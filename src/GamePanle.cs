@@ -350,9 +350,9 @@ public class GamePanle : MonoBehaviour, KeyInputListener
     /// </summary>
     void LeaveEvent(EventBase eb)
     {
-        Player msg = eb.eventValue as Player;
+        string uid = eb.eventValue as string;
         UIRoleMessage me = null;
-        mPlayerList.TryGetValue(msg.uid, out me);
+        mPlayerList.TryGetValue(uid, out me);
         if (me != null)
         {
             me.gameObject.SetActive(false);

@@ -207,6 +207,9 @@ public class UIRoleMessage : MonoBehaviour {
 		Singleton<EventDispatcher>.Instance.RegistEventListener(
 			string.Format(EventNames.PlayerMoneyUpdateEvent, mPlayerID),
 			onMoneyUpdate);
+		Singleton<EventDispatcher>.Instance.RegistEventListener(
+			string.Format(EventNames.PlayerMoneyUpdateAnimationEvent, mPlayerID),
+			onMoneyAnimation);
 
 		// 注册房产更新事件
 		Singleton<EventDispatcher>.Instance.RegistEventListener(
@@ -351,6 +354,9 @@ public class UIRoleMessage : MonoBehaviour {
 		Singleton<EventDispatcher>.Instance.UnregistEventListener(
 			string.Format(EventNames.PlayerMoneyUpdateEvent, mPlayerID),
 			onMoneyUpdate);
+		Singleton<EventDispatcher>.Instance.UnregistEventListener(
+			string.Format(EventNames.PlayerMoneyUpdateAnimationEvent, mPlayerID),
+			onMoneyAnimation);
 		Singleton<EventDispatcher>.Instance.UnregistEventListener(
 			string.Format(EventNames.PlayerHouseCountUpdateEvent, mPlayerID),
 			onHouseUpdate);
