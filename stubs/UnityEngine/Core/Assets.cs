@@ -70,6 +70,8 @@ namespace UnityEngine
             string file = Path.Combine(Application.dataPath, "Resources", path);
             if (type == typeof(GameObject) && File.Exists(file + ".txt")) return ViewLoader.LoadPrefab(file + ".txt");
             if (type == typeof(Object) && File.Exists(file + ".txt")) return Load(path, typeof(GameObject));
+            // An untyped load finds its type from the asset file: a blank .wav placeholder is an AudioClip.
+            if (type == typeof(Object) && File.Exists(file + ".wav")) return Placeholder(typeof(AudioClip), Path.GetFileName(path));
             if (type == typeof(TextAsset))
             {
                 string dir = Path.GetDirectoryName(file);
