@@ -56,6 +56,18 @@ sealed class GameRun : IDisposable
         Until(() => Find(Hall) != null);
     }
 
+    /// <summary>From a new user's hall: the task popup's OK, the first-time hint closed, then free match, whose first press offers the tutorial.</summary>
+    public void PressFreeMatch()
+    {
+        EnterHall();
+        Until(() => Find(Hall + "/UI_Task") != null);
+        Wait(3);
+        Press(KeyCode.Return);
+        Wait(3);
+        Press(KeyCode.UpArrow);
+        Press(KeyCode.Return);
+    }
+
     /// <summary>Runs frames until the condition holds; fails after the given real time.</summary>
     public void Until(Func<bool> condition, double seconds = 10)
     {

@@ -13,13 +13,7 @@ public class GameTests
     static void ToRoleSelect(GameRun game)
     {
         game.Server.BotStepMs = 20;
-        game.EnterHall();
-        game.Until(() => game.Find(GameRun.Hall + "/UI_Task") != null);
-        game.Wait(3);
-        game.Press(KeyCode.Return);              // the task popup's OK
-        game.Wait(3);
-        game.Press(KeyCode.UpArrow);             // closes the first-time hint
-        game.Press(KeyCode.Return);              // free match: the first one offers the tutorial
+        game.PressFreeMatch();
         Assert.Equal("确定进入新手教学吗?", game.Text("Main/UIRoot/SecondaryCanvas/UIComom(Clone)/Text"));
         game.Press(KeyCode.RightArrow);
         game.Press(KeyCode.Return);              // Cancel

@@ -9,14 +9,8 @@ public class TutorialTests
     /// <summary>A new user: hall → free match → OK to the tutorial offer → role select's hints → Match.</summary>
     static void EnterTutorial(GameRun game)
     {
-        game.EnterHall();
-        game.Until(() => game.Find(GameRun.Hall + "/UI_Task") != null);
-        game.Wait(3);
-        game.Press(KeyCode.Return);              // the task popup's OK
-        game.Wait(3);
-        game.Press(KeyCode.UpArrow);             // closes the free-match hint
-        game.Press(KeyCode.Return);              // free match: "enter the tutorial?"
-        game.Press(KeyCode.Return);
+        game.PressFreeMatch();
+        game.Press(KeyCode.Return);              // OK to "enter the tutorial?"
         game.Until(() => game.Find(Hint + "SeleadRoleNotice") != null);
         game.Wait(1.5);
         game.Press(KeyCode.DownArrow);           // role, then skin
