@@ -251,7 +251,7 @@ sealed class Game
     Seat NewSeat(string uid, string name, string avatar, string model)
     {
         Seat s = new Seat { Uid = uid, Name = name, Avatar = avatar, Model = model, Local = true, Money = mServer.StartMoney, Stamina = StaminaMax };
-        foreach (CardInfo ci in DefaultCards()) AddCard(s, ci.Cid, 1);
+        foreach (CardInfo ci in Online ? DefaultCards() : mRoom.Cards) AddCard(s, ci.Cid, Math.Max(1, ci.Count));
         return s;
     }
 

@@ -362,8 +362,12 @@ namespace UnityEngine
             foreach (MonoBehaviour mb in live) if (mb.started && Live(mb)) Send(mb, "LateUpdate");
             RunCoroutines(Phase.EndOfFrame);
             foreach (Action a in endOfFrame.ToArray()) a();
-            foreach (Object o in pendingDestroy.ToArray()) DestroyNow(o);
-            pendingDestroy.Clear();
+            while (pendingDestroy.Count > 0)
+            {
+                Object[] batch = pendingDestroy.ToArray();
+                pendingDestroy.Clear();
+                foreach (Object o in batch) DestroyNow(o);
+            }
             phase = Phase.Update;
             Input.EndFrame();
         }

@@ -16,8 +16,9 @@ namespace UnityEngine.UI
 
     /// <summary>
     /// Moves the selection on a move event: to the explicit link of that direction if any link is set,
-    /// else (automatic) to the previous (left/up) or next (right/down) active, enabled selectable in
-    /// hierarchy order, looked for among its siblings first, then among its parent's siblings, and so on.
+    /// else (automatic) among its siblings first, then among its parent's siblings, and so on: where the
+    /// active, enabled selectables found there lie apart along the move's axis, to the nearest one on screen
+    /// in the key's direction; where they do not, to the previous (left/up) or next (right/down) in hierarchy order.
     /// </summary>
     public class Selectable : UIBehaviour, IMoveHandler
     {
@@ -28,21 +29,33 @@ namespace UnityEngine.UI
             Selectable next = null;
             switch (eventData.moveDir)
             {
-                case MoveDirection.Left: next = Find(navigation.selectOnLeft, false); break;
-                case MoveDirection.Up: next = Find(navigation.selectOnUp, false); break;
-                case MoveDirection.Right: next = Find(navigation.selectOnRight, true); break;
-                case MoveDirection.Down: next = Find(navigation.selectOnDown, true); break;
+                case MoveDirection.Left: next = Find(navigation.selectOnLeft, false, -Vector3.right); break;
+                case MoveDirection.Up: next = Find(navigation.selectOnUp, false, Vector3.up); break;
+                case MoveDirection.Right: next = Find(navigation.selectOnRight, true, Vector3.right); break;
+                case MoveDirection.Down: next = Find(navigation.selectOnDown, true, -Vector3.up); break;
             }
             if (next != null && next.IsActive()) eventData.selectedObject = next.gameObject;
         }
 
-        Selectable Find(Selectable link, bool forward)
+        Selectable Find(Selectable link, bool forward, Vector3 direction)
         {
             Navigation n = navigation;
             if (n.selectOnUp != null || n.selectOnDown != null || n.selectOnLeft != null || n.selectOnRight != null) return link;
             for (Transform node = transform; node.parent != null; node = node.parent)
             {
                 Transform parent = node.parent;
+                Selectable nearest = null;
+                bool apart = false;
+                for (int i = 0; i < parent.childCount; i++)
+                    if (i != node.GetSiblingIndex())
+                        foreach (Selectable s in parent.GetChild(i).GetComponentsInChildren<Selectable>())
+                        {
+                            float d = Vector3.Dot(s.transform.position - transform.position, direction);
+                            if (!s.IsActive() || d == 0) continue;
+                            apart = true;
+                            if (d > 0 && (nearest == null || d < Vector3.Dot(nearest.transform.position - transform.position, direction))) nearest = s;
+                        }
+                if (apart) return nearest;
                 int step = forward ? 1 : -1;
                 for (int i = node.GetSiblingIndex() + step; i >= 0 && i < parent.childCount; i += step)
                 {
