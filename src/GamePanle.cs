@@ -406,7 +406,7 @@ public class GamePanle : MonoBehaviour, KeyInputListener
     {
         if (key == Key.KEY_ESCAPE)
         {
-            // Confirming exits to the hall; cancelling resumes the dice choice.
+            // Confirming exits to the hall; cancelling resumes the dice choice or the panel that had the focus.
             Singleton<UIManager>.Instance.openCommonMsg("GamePanelExit",UIComomMsg.Type.OKAndCancel, "你确定退出游戏吗?", returnHall,closeCommom);
 
             return true;
@@ -468,8 +468,8 @@ public class GamePanle : MonoBehaviour, KeyInputListener
 
     public void closeCommom()
     {
-        // Returns control to the dice panel after the exit prompt is dismissed.
-        DiceRandom.choiceDice();
+        // Returns control to the dice panel, if it shows, after the exit prompt is dismissed.
+        if (DiceRandom.gameObject.activeInHierarchy) DiceRandom.choiceDice();
     }
 
 

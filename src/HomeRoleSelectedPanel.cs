@@ -130,6 +130,7 @@ public class HomeRoleSelectedPanel : MonoBehaviour, KeyInputListener
         mBtyObj.Clear();
         mCardInfo.Clear();
         mRoleModeID.Clear();
+        mBtyStart.enabled = false;
         Destroy(mCurrentModel);
         GameObject cardPreview = transform.Find("Prewar/Camera/Model/CardPreview").gameObject;
         for (int i = 0; i < cardPreview.transform.childCount; i++)

@@ -85,6 +85,31 @@ public class GameTests
     }
 
     [Fact]
+    public void CancelOnTheLeavePromptLeavesTheControlDicePanelWorking()
+    {
+        using (GameRun game = new GameRun())
+        {
+            ToBoard(game);
+            game.Press(KeyCode.UpArrow);
+            game.Press(KeyCode.LeftArrow);
+            game.Press(KeyCode.LeftArrow);
+            game.Press(KeyCode.Return);          // the control dice card
+            game.Until(() => game.Selected != null && game.Selected.name == "BtyDice_1");
+            game.Press(KeyCode.Escape);
+            Assert.Equal("你确定退出游戏吗?", game.Text("Main/UIRoot/SecondaryCanvas/UIComom(Clone)/Text"));
+            game.Press(KeyCode.RightArrow);
+            game.Press(KeyCode.Return);          // Cancel
+            game.Press(KeyCode.RightArrow);
+            game.Press(KeyCode.Return);          // two steps
+            game.Until(() => game.Find(Board + "/UI_House_Space/BuyHouseBG") != null);
+            Assert.Equal(2, game.Server.Received.OfType<ControlCardSelectRequest>().Single().Number);
+            Vector3 piece = PlayerManager.Instance.getActor().playerController().transform.position;
+            Vector3 node = MapManager.Instance.getTransform(2, MapManager.NodeType.NT_Path).position;
+            Assert.True(new Vector3(piece.x - node.x, 0, piece.z - node.z).magnitude < 0.5f, piece + " " + node);
+        }
+    }
+
+    [Fact]
     public void BuyingTheOfferedLandMakesItThePlayers()
     {
         using (GameRun game = new GameRun())

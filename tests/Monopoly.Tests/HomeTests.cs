@@ -68,6 +68,37 @@ public class HomeTests
         }
     }
 
+    [Fact]
+    public void StartIsOffOnTheNextVisitUntilEveryPlayerHasPicked()
+    {
+        using (GameRun game = new GameRun())
+        {
+            OpenSetup(game);
+            game.Press(KeyCode.Return);          // 2 players
+            game.Press(KeyCode.Return);
+            game.Press(KeyCode.Return);
+            Assert.Equal("BtyMatch", game.Selected.name);
+            game.Wait(1.5);                      // the first-time hint locks OK a moment
+            game.Press(KeyCode.DownArrow);
+            game.Press(KeyCode.Return);          // Return
+            for (int visit = 0; visit < 2; visit++)
+            {
+                game.Until(() => game.Find(GameRun.Hall + "/UI_Hall") != null && game.Selected != null && game.Selected.name == "BtyStart");
+                game.Press(KeyCode.DownArrow);
+                game.Press(KeyCode.Return);
+                game.Until(() => game.Selected != null && game.Selected.name == "OkButton");
+                if (visit == 1) break;
+                for (int i = 0; i < 3; i++) game.Press(KeyCode.DownArrow);
+                game.Press(KeyCode.Return);
+                game.Wait(1);
+                Assert.Empty(game.Server.Received.OfType<MatchHomeRequest>());
+            }
+            PickTwo(game);
+            game.Until(() => game.Server.Received.OfType<MatchHomeRequest>().Any());
+            Assert.Equal(new[] { 1, 2 }, game.Server.Received.OfType<MatchHomeRequest>().Single().HomeRoleList);
+        }
+    }
+
     /// <summary>From the hall: home mode, 2 players, 1P and 2P take the first two roles, Start.</summary>
     static void StartTwoPlayerMatch(GameRun game)
     {
