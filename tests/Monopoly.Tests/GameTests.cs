@@ -28,6 +28,14 @@ public class GameTests
         game.Until(() => game.Selected != null && game.Selected.name == "DickButton", 20);
     }
 
+    /// <summary>The player's piece stands on the path node of this block (height aside).</summary>
+    static void AssertPieceOn(int block)
+    {
+        Vector3 piece = PlayerManager.Instance.getActor().playerController().transform.position;
+        Vector3 node = MapManager.Instance.getTransform(block, MapManager.NodeType.NT_Path).position;
+        Assert.True(new Vector3(piece.x - node.x, 0, piece.z - node.z).magnitude < 0.5f, piece + " " + node);
+    }
+
     static void ToBoard(GameRun game)
     {
         ToRoleSelect(game);
@@ -77,9 +85,7 @@ public class GameTests
             game.Until(() => game.Find(Board + "/UI_House_Space/BuyHouseBG") != null);
             // one after the dice animation, one when the piece reached its node
             Assert.Equal(2, game.Server.Received.OfType<NextActionRequest>().Count());
-            Vector3 piece = PlayerManager.Instance.getActor().playerController().transform.position;
-            Vector3 node = MapManager.Instance.getTransform(3, MapManager.NodeType.NT_Path).position;
-            Assert.True(new Vector3(piece.x - node.x, 0, piece.z - node.z).magnitude < 0.5f, piece + " " + node);
+            AssertPieceOn(3);
             Assert.Equal("26/30", game.Text(Hud + "/EnergyInfo/EnergyText"));
         }
     }
@@ -103,9 +109,7 @@ public class GameTests
             game.Press(KeyCode.Return);          // two steps
             game.Until(() => game.Find(Board + "/UI_House_Space/BuyHouseBG") != null);
             Assert.Equal(2, game.Server.Received.OfType<ControlCardSelectRequest>().Single().Number);
-            Vector3 piece = PlayerManager.Instance.getActor().playerController().transform.position;
-            Vector3 node = MapManager.Instance.getTransform(2, MapManager.NodeType.NT_Path).position;
-            Assert.True(new Vector3(piece.x - node.x, 0, piece.z - node.z).magnitude < 0.5f, piece + " " + node);
+            AssertPieceOn(2);
         }
     }
 
