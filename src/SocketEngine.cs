@@ -21,8 +21,8 @@ public class SocketEngine
     private byte[] mSendLock = new byte[1];
 
     /// <summary>
-    /// Written by the connect thread and read by the connect wait loop and ThreadRecv, so it must
-    /// be volatile; clearing it stops the receive loop.
+    /// Written by the connect thread and set by connect() once the socket is connected; read by the
+    /// connect wait loop and ThreadRecv, so it must be volatile; clearing it stops the receive loop.
     /// </summary>
     private volatile bool m_bConnected = false;
 
@@ -76,8 +76,9 @@ public class SocketEngine
             if (!IPAddress.TryParse(ip, out hostadd))
             {
                 IPHostEntry host = Dns.GetHostEntry(ip);
-                // When the host resolves to several addresses only the first is tried.
-                hostadd = host.AddressList[0];
+                // When the host resolves to several addresses only the first IPv4 one is tried, as
+                // the socket is IPv4.
+                hostadd = System.Array.Find(host.AddressList, a => a.AddressFamily == AddressFamily.InterNetwork);
             }
 
             IPEndPoint ep = new IPEndPoint(hostadd, port);
@@ -117,6 +118,7 @@ public class SocketEngine
             // Non-blocking receives let ThreadRecv also service the send queue on each pass; the
             // 10035 error it handles below comes from this mode.
             mSocket.Blocking = false;
+            m_bConnected = true;
 
             mReceiveSize = 0;
             mOffset = 0;
@@ -141,6 +143,7 @@ public class SocketEngine
 
         catch (System.Exception e)
         {
+            closeSocket();
             if (mInterface != null)
             {
                 mInterface.onConnectFailed();
@@ -208,15 +211,23 @@ public class SocketEngine
         return ret;
     }
     
-    private bool Send(Socket socket, byte[] sendData)
+    /// <summary>
+    /// Writes sendData from byte sent on and advances sent; true once every byte is written. A send
+    /// that would block (10035) writes nothing and leaves the rest for a later call.
+    /// </summary>
+    private bool Send(Socket socket, byte[] sendData, ref int sent)
     {
         try
         {
-            return socket.Send(sendData,SocketFlags.None) == sendData.Length;
+            sent += socket.Send(sendData, sent, sendData.Length - sent, SocketFlags.None);
+            return sent == sendData.Length;
         }
         catch (SocketException se)
         {
-            processException(se.ErrorCode, se.Message);
+            if ((int)se.SocketErrorCode != 10035)
+            {
+                processException(se.ErrorCode, se.Message);
+            }
         }
         catch (System.ObjectDisposedException ode)
         {
@@ -235,7 +246,10 @@ public class SocketEngine
         }
         catch (SocketException se)
         {
-            processException(se.ErrorCode, se.Message);
+            if ((int)se.SocketErrorCode != 10035)
+            {
+                processException(se.ErrorCode, se.Message);
+            }
         }
         catch (System.ObjectDisposedException ode)
         {
@@ -251,6 +265,7 @@ public class SocketEngine
 
         int num = 0;
         byte[] sendBuffer = null;
+        int sent = 0;
 
         // Each pass receives what is available, sends at most one queued message, then sleeps 1
         // ms.
@@ -295,38 +310,40 @@ public class SocketEngine
                 }
             }
 
-            // A message whose body send returned a short count is retried here on the next pass,
-            // together with a fresh length prefix.
+            // A frame whose send returned a short count or would block is continued here on the
+            // next pass, from its first unsent byte; the next message waits until it is done.
             if (sendBuffer != null)
             {
-                this.Send(socket, System.BitConverter.GetBytes(sendBuffer.Length));
-
-                if (this.Send(socket, sendBuffer))
+                if (this.Send(socket, sendBuffer, ref sent))
                 {
                     sendBuffer = null;
                 }
             }
 
-            Monitor.Enter(mSendLock);
-            if (mSendList.Count > 0)
+            lock (mSendLock)
             {
-                LinkedListNode<MemoryStream> node = mSendList.First;
-                MemoryStream tSend = node.Value;
-                mSendList.RemoveFirst();
-
-                sendBuffer = tSend.ToArray();
-
-                // Frame layout: 4-byte length from BitConverter (machine byte order, little-endian
-                // on usual targets), then the body. A 300-byte body goes out as 2C 01 00 00
-                // followed by the 300 bytes.
-                this.Send(socket, System.BitConverter.GetBytes(sendBuffer.Length));
-
-                if (this.Send(socket, sendBuffer))
+                if (sendBuffer == null && mSendList.Count > 0)
                 {
-                    sendBuffer = null;
+                    LinkedListNode<MemoryStream> node = mSendList.First;
+                    MemoryStream tSend = node.Value;
+                    mSendList.RemoveFirst();
+
+                    byte[] body = tSend.ToArray();
+
+                    // Frame layout: 4-byte length from BitConverter (machine byte order, little-endian
+                    // on usual targets), then the body. A 300-byte body goes out as 2C 01 00 00
+                    // followed by the 300 bytes.
+                    sendBuffer = new byte[4 + body.Length];
+                    System.BitConverter.GetBytes(body.Length).CopyTo(sendBuffer, 0);
+                    body.CopyTo(sendBuffer, 4);
+                    sent = 0;
+
+                    if (this.Send(socket, sendBuffer, ref sent))
+                    {
+                        sendBuffer = null;
+                    }
                 }
             }
-            Monitor.Exit(mSendLock);
 
             Thread.Sleep(1);
         }
@@ -381,9 +398,10 @@ public class SocketEngine
                 this.mReceiveSize -= this.mCurrentDataLength;
                 this.mCurrentDataLength = 0;
 
-                Monitor.Enter(mReadLock);
-                mReadList.AddLast(ms);
-                Monitor.Exit(mReadLock);
+                lock (mReadLock)
+                {
+                    mReadList.AddLast(ms);
+                }
             }
         }
 

@@ -93,4 +93,31 @@ public class ProtocolTests
         }
         server.Stop();
     }
+
+    [Fact]
+    public void MessageLargerThanTheSendBufferArrivesWholeAndTheNextOneAfterIt()
+    {
+        TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+        server.Start();
+        MoneyMission mission = new MoneyMission();
+        mission.init("127.0.0.1", ((IPEndPoint)server.LocalEndpoint).Port);
+        Logon.CreateRoleRequest big = new Logon.CreateRoleRequest { Name = new string('x', 8 << 20) };
+        mission.Send(big);
+        mission.Send(new GameReady());
+        using (TcpClient peer = server.AcceptTcpClient())
+        {
+            System.Threading.Thread.Sleep(500);  // the peer reads late: the client's sends fill up and would block
+            NetworkStream s = peer.GetStream();
+            foreach (IMessage expected in new IMessage[] { big, new GameReady() })
+            {
+                byte[] len = new byte[4];
+                s.ReadExactly(len);
+                byte[] body = new byte[BitConverter.ToInt32(len, 0)];
+                s.ReadExactly(body);
+                Assert.Equal(Any.Pack(expected), wrap.Parser.ParseFrom(body).Data.Single());
+            }
+            mission.destroy();
+        }
+        server.Stop();
+    }
 }
