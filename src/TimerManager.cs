@@ -5,7 +5,7 @@ using Monopoly;
 
 /// <summary>
 /// Named timers that run from Main.Update; a name can be registered only once while its timer is
-/// alive.
+/// alive, or again once its removal is queued.
 /// </summary>
 public class TimerManager : Singleton<TimerManager>
 {
@@ -49,10 +49,12 @@ public class TimerManager : Singleton<TimerManager>
 			if (!mLoop)
 			{
 				mTotalTime -= delta;
-				// A finite timer with no timeout handler is never removed.
-				if (mTotalTime <= 0 && mTimeOut != null)
+				if (mTotalTime <= 0)
 				{
-					mTimeOut();
+					if (mTimeOut != null)
+					{
+						mTimeOut();
+					}
 					return false;
 				}
 			}
@@ -70,12 +72,13 @@ public class TimerManager : Singleton<TimerManager>
 	public void addTimer(string timerName, float step, float total,
 		TimeOutHandler timeOut, TimeStepHandler timeStep)
 	{
-		if (mTimerList.ContainsKey(timerName))
+		if (mTimerList.ContainsKey(timerName) && !mRemoveList.Contains(timerName))
 		{
 			Debug.LogWarning("Timer name with <" + timerName + "> is already exist!");
 			return;
 		}
-		mTimerList.Add(timerName, new Timer(timerName, step, total, timeOut, timeStep));
+		mRemoveList.RemoveAll(n => n == timerName);
+		mTimerList[timerName] = new Timer(timerName, step, total, timeOut, timeStep);
 	}
 
 	/// <summary>
@@ -110,10 +113,10 @@ public class TimerManager : Singleton<TimerManager>
 	/// </functionintroduce>
 	public void update(float deltaTime)
 	{
-		// Queued removals are applied before the loop, because the dictionary cannot change while
-		// it is being enumerated.
+		// Queued removals are applied before the loop. The loop runs over a copy, because a
+		// callback may add a timer while it runs.
 		removeTimer();
-		foreach(KeyValuePair<string, Timer> kvp in mTimerList)
+		foreach(KeyValuePair<string, Timer> kvp in new List<KeyValuePair<string, Timer>>(mTimerList))
 		{
 			if (kvp.Value.update(deltaTime) == false)
 				mRemoveList.Add(kvp.Key);
