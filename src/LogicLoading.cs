@@ -30,6 +30,9 @@ public class LogicLoading : ILogic
     public void start(object param)
     {
         mLoadingState = LoadingState.LS_START;
+        Singleton<ResourceUpdateManaer>.Instance.setCallback(resourceUpdateCallback);
+        Singleton<ResourceUpdateManaer>.Instance.globalInit();
+        Singleton<ResourceUpdateManaer>.Instance.checkExtractResource();
     }
 
     public void update()

@@ -6,8 +6,8 @@ using UnityEngine;
 using System.Diagnostics;
 
 /// <summary>
-/// Queues file downloads and runs them from one background thread. Completion and progress reach
-/// the callbacks through WebClient's progress events.
+/// Queues file downloads and runs them from one background thread. Progress reaches the callbacks
+/// through WebClient's progress events, completion through its completed event.
 /// </summary>
 public class ResourceDownlad
 {
@@ -41,6 +41,7 @@ public class ResourceDownlad
     public void initialise()
     {
         mThread = new Thread(process);
+        mThread.IsBackground = true;
         mThread.Start();
     }
 
@@ -85,6 +86,7 @@ public class ResourceDownlad
                         {
                             mStopwatch.Start();
                             wc.DownloadProgressChanged += progressChanged;
+                            wc.DownloadFileCompleted += downloadCompleted;
                             wc.DownloadFileAsync(new Uri(url),mCurrentDownFile);
                             if (mUpdateCallback != null)
                             {
@@ -96,6 +98,10 @@ public class ResourceDownlad
                     catch (Exception e)
                     {
                         UnityEngine.Debug.LogError(e.Message);
+                        if (mCallback != null)
+                        {
+                            mCallback(mCurrentDownFile);
+                        }
                     }
 
                 }
@@ -115,17 +121,23 @@ public class ResourceDownlad
         {
             mUpdateCallback(str);
         }
-        // Both the percentage and the byte counts must agree before a file counts as finished. The
-        // reset makes the next file's speed start from zero.
-        if (e.ProgressPercentage == 100 && e.BytesReceived == e.TotalBytesToReceive)
+    }
+
+    /// <summary>
+    /// A download that finished or failed is reported, so the update waiting for its file goes on.
+    /// The reset makes the next file's speed start from zero.
+    /// </summary>
+    void downloadCompleted(System.Object sender, System.ComponentModel.AsyncCompletedEventArgs e)
+    {
+        if (e.Error != null)
         {
-            mStopwatch.Reset();
-            if (mCallback != null)
-            {
-                mCallback(mCurrentDownFile);
-            }
+            UnityEngine.Debug.LogError(e.Error.Message);
         }
-        
+        mStopwatch.Reset();
+        if (mCallback != null)
+        {
+            mCallback(mCurrentDownFile);
+        }
     }
 
     public void destroy()

@@ -38,7 +38,7 @@ public class ResourceUpdateManaer : Singleton<ResourceUpdateManaer>
     public void checkExtractResource()
     {
         bool isExists = Directory.Exists(Utility.DataPath) &&
-            Directory.Exists(Utility.DataPath + Singleton<ClientConfig>.Instance.UpdateFileName);
+            File.Exists(Utility.DataPath + Singleton<ClientConfig>.Instance.UpdateFileName);
         if (isExists)
         {
             Main.Instance.StartInnerCoroutine(updateResrouce());
@@ -135,7 +135,7 @@ public class ResourceUpdateManaer : Singleton<ResourceUpdateManaer>
         string resPath = Utility.AppContentPath;
 
         string url = Singleton<ClientConfig>.Instance.ServerFileBaseURL;
-        string random = DateTime.Now.ToString("yyyymmddhhmmss");
+        string random = DateTime.Now.ToString("yyyyMMddHHmmss");
         // The timestamp query makes each request URL differ, so a cache does not return an older
         // list.
         string listUrl = url + Singleton<ClientConfig>.Instance.UpdateFileName + "?v=" + random;
@@ -229,7 +229,10 @@ public class ResourceUpdateManaer : Singleton<ResourceUpdateManaer>
 
     bool isDownladComplete(string file)
     {
-        return mDownloadList.Contains(file);
+        lock (mDownloadList)
+        {
+            return mDownloadList.Contains(file);
+        }
     }
 
     void download(String url, String file)
@@ -242,7 +245,10 @@ public class ResourceUpdateManaer : Singleton<ResourceUpdateManaer>
 
     void onDownloadComplete(String file)
     {     
-        mDownloadList.Add(file);
+        lock (mDownloadList)
+        {
+            mDownloadList.Add(file);
+        }
         onUpdateProgress("完成下载文件："+file);
     }
 
