@@ -37,8 +37,10 @@ public class NativeInterface : Singleton<NativeInterface> {
     }
 
     public string memoryStatus() {
-		AndroidJavaClass javaClass = new AndroidJavaClass ("cn.talteza.monopoly.Util");
-		// A static Java method called on a class object, not on the activity.
-		return javaClass.Call<string>("memoryStatus");
+		using (AndroidJavaClass javaClass = new AndroidJavaClass ("cn.talteza.monopoly.Util"))
+		{
+			// A static Java method called on a class object, not on the activity.
+			return javaClass.CallStatic<string>("memoryStatus");
+		}
 	}
 }

@@ -31,5 +31,6 @@ public class SocketTest : Singleton<SocketTest>
 
 	public void init()
 	{
+		mSocketEngine = new SocketEngine(null);
 	}
 }

@@ -45,7 +45,7 @@ namespace UnityEngine
         }
     }
 
-    public class AndroidJavaObject
+    public class AndroidJavaObject : IDisposable
     {
         public AndroidJavaObject(string className, params object[] args) { }
 
@@ -61,11 +61,13 @@ namespace UnityEngine
             else if (methodName == "install") AndroidDevice.InstalledPath = args.Length > 0 ? args[0] as string : null;
         }
 
-        public ReturnType Call<ReturnType>(string methodName, params object[] args)
+        public ReturnType CallStatic<ReturnType>(string methodName, params object[] args)
         {
             if (methodName == "memoryStatus" && typeof(ReturnType) == typeof(string)) return (ReturnType)(object)AndroidDevice.MemoryStatus();
             return default(ReturnType);
         }
+
+        public void Dispose() { }
     }
 
     public class AndroidJavaClass : AndroidJavaObject
