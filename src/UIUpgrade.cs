@@ -74,11 +74,17 @@ public class UIUpgrade : MonoBehaviour
             webRequest.AddRange((int)position);
         }
 
-        webRequest.Timeout = 500;
+        webRequest.Timeout = 10000;
 
 
         WebResponse res = webRequest.GetResponse();
         Stream ns = res.GetResponseStream();
+        // A server that ignores the range sends the whole package, which is written from the start.
+        if (position > 0 && ((HttpWebResponse)res).StatusCode != HttpStatusCode.PartialContent)
+        {
+            position = 0;
+            fs.SetLength(0);
+        }
 
         mTotalLength = res.ContentLength + position;
         int len = 0x40000;

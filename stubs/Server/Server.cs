@@ -28,6 +28,9 @@ public sealed partial class Server
     public bool ForcedUpdate { get; set; }
     public string UpdateDesc { get; set; } = "发现新版本，请更新";
     public byte[] UpdatePackage { get; set; } = Enumerable.Range(0, 300 * 1024).Select(i => (byte)i).ToArray();
+    /// <summary>The package's reply starts after this delay; when UpdateIgnoresRange, it is always the whole package.</summary>
+    public int UpdateDelayMs { get; set; }
+    public bool UpdateIgnoresRange { get; set; }
     /// <summary>Rounds of a match before it ends on wealth.</summary>
     public int MaxRounds { get; set; } = 20;
     /// <summary>Money each player starts a match with.</summary>
@@ -157,8 +160,9 @@ public sealed partial class Server
                 string status = "200 OK";
                 if (path.StartsWith("/update/"))
                 {
+                    Thread.Sleep(UpdateDelayMs);
                     byte[] pkg = UpdatePackage;
-                    from = Math.Min(from, pkg.Length);
+                    from = UpdateIgnoresRange ? 0 : Math.Min(from, pkg.Length);
                     body = pkg.Skip((int)from).ToArray();
                     if (from > 0) status = "206 Partial Content";
                 }

@@ -44,6 +44,28 @@ public class LoginTests
     }
 
     [Fact]
+    public void ForcedUpdateInstallsTheWholePackageFromASlowServerThatIgnoresTheResumeRange()
+    {
+        string data = System.IO.Directory.CreateTempSubdirectory("monopoly").FullName;
+        string package = System.IO.Path.Combine(data, "monopoly.apk");
+        System.IO.File.WriteAllBytes(System.IO.Path.Combine(data, "monopolydownloading.srt"), new byte[1000]);
+        Server server = Server.Start(0);
+        server.ForcedUpdate = true;
+        server.UpdateDelayMs = 1000;
+        server.UpdateIgnoresRange = true;
+        try
+        {
+            using (GameRun game = new GameRun(server, data))
+            {
+                game.Until(() => AndroidDevice.InstalledPath == package);
+                Assert.Equal("发现新版本，请更新", game.Text(GameRun.Login + "/UIUpgrade/UpdagadeTip/Text"));
+                Assert.Equal(server.UpdatePackage, System.IO.File.ReadAllBytes(package));
+            }
+        }
+        finally { server.Stop(); }
+    }
+
+    [Fact]
     public void RefusedTokenIsDeletedAndTheLoginScreenStays()
     {
         string data = System.IO.Directory.CreateTempSubdirectory("monopoly").FullName;
