@@ -29,12 +29,19 @@ public class NetImage : MonoBehaviour {
 
     IEnumerator requestImage(string url)
     {
-        WWW www = new WWW(url);
-        yield return www;
-        Texture2D texture = www.texture;
-        // The sprite covers the whole texture, with its pivot at the centre.
-        Sprite sp = Sprite.Create(texture, new Rect(0, 0, texture.width, texture.height), new Vector2(0.5f, 0.5f));
-        mImage.sprite = sp;
+        using (WWW www = new WWW(url))
+        {
+            yield return www;
+            // A failed request leaves the image as it was.
+            if (www.error != null)
+            {
+                yield break;
+            }
+            Texture2D texture = www.texture;
+            // The sprite covers the whole texture, with its pivot at the centre.
+            Sprite sp = Sprite.Create(texture, new Rect(0, 0, texture.width, texture.height), new Vector2(0.5f, 0.5f));
+            mImage.sprite = sp;
+        }
     }
 
    

@@ -107,7 +107,7 @@ namespace UnityEngine
     }
 
     /// <summary>Downloads file:// and http:// URLs in the background; done on a later frame.</summary>
-    public class WWW : CustomYieldInstruction
+    public class WWW : CustomYieldInstruction, IDisposable
     {
         static readonly HttpClient http = new HttpClient();
         readonly Task<byte[]> task;
@@ -133,6 +133,7 @@ namespace UnityEngine
         {
             get { return new Texture2D(2, 2) { name = Path.GetFileNameWithoutExtension(new Uri(url).AbsolutePath) }; }
         }
+        public void Dispose() { }
     }
 
     /// <summary>The host's side of the engine: the player and the tests drive frames and keys through it.</summary>
