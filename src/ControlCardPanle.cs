@@ -30,6 +30,11 @@ public class ControlCardPanle : MonoBehaviour
                 mf.Btychecked();
             }
         }
+        // Buttons beyond the offered choices are hidden, so none keeps an earlier number.
+        for (int i = data.NumberList.Count; transform.Find("Viewport/Content/Dice_" + (i + 1)) != null; i++)
+        {
+            transform.Find("Viewport/Content/Dice_" + (i + 1) + "/BtyDice_" + (i + 1)).gameObject.SetActive(false);
+        }
     }
 
 }

@@ -107,6 +107,11 @@ public class DiceRandomPanle : MonoBehaviour
                 chooiceNumber++;
             }
         }
+        // Slots beyond this turn's cards are hidden, so none shows an earlier card.
+        for (int i = mdata.CardList.Count; i < dCard.Count; i++)
+        {
+            dCard[i].gameObject.SetActive(false);
+        }
         Singleton<EventDispatcher>.Instance.DispatchEvent(EventNames.physicaEvent, mtype.ToString());
     }
 

@@ -57,8 +57,7 @@ public class HRMarketPanle : MonoBehaviour, KeyInputListener
     }
 
     public void SetData(Monopoly.HRMarketEvent data) {
-        // More than three jobs throws on mItemList[i]. Slots beyond the list length keep their
-        // previous visibility.
+        // More than three jobs throws on mItemList[i]. Slots beyond the list length are hidden.
         for (int i = 0; i < data.JobList.Count; i++)
         {
             var item = mItemList[i];
@@ -70,6 +69,10 @@ public class HRMarketPanle : MonoBehaviour, KeyInputListener
                 item.BtyWorks();
             }
             Debug.Log("到达人才市场");
+        }
+        for (int i = data.JobList.Count; i < mItemList.Count; i++)
+        {
+            mItemList[i].gameObject.SetActive(false);
         }
     }
 

@@ -328,9 +328,9 @@ sealed class Game
         {
             case Control:
                 ControlCardEvent ev = new ControlCardEvent { Uid = s.Uid };
-                ev.NumberList.AddRange(Enumerable.Range(1, 6));
+                ev.NumberList.AddRange(Enumerable.Range(1, Math.Clamp(mServer.ControlNumbers, 1, 6)));
                 Send(ev);
-                int n = Math.Clamp(Wait<ControlCardSelectRequest>().Number, 1, 6);
+                int n = Math.Clamp(Wait<ControlCardSelectRequest>().Number, 1, ev.NumberList.Count);
                 Send(new GameBeatResponse { Uid = s.Uid, Count = n });
                 Wait<NextActionRequest>(15000);
                 Move(s, n);
@@ -519,7 +519,7 @@ sealed class Game
     void Work(Seat s)
     {
         HRMarketEvent ev = new HRMarketEvent { Uid = s.Uid };
-        ev.JobList.AddRange(Jobs.Select(j => new JobInfo { JobID = j.Id, Name = j.Name, Desc = j.Desc, Reward = j.Reward, Time = Online ? j.Rounds * 20 : j.Rounds }));
+        ev.JobList.AddRange(Jobs.Take(Math.Clamp(mServer.JobsOffered, 1, 3)).Select(j => new JobInfo { JobID = j.Id, Name = j.Name, Desc = j.Desc, Reward = j.Reward, Time = Online ? j.Rounds * 20 : j.Rounds }));
         JobInfo job;
         if (s.Local)
         {

@@ -37,6 +37,9 @@ public sealed partial class Server
     public long StartMoney { get; set; } = 1500000;
     /// <summary>Dice thrown per roll (1 or 2).</summary>
     public int DiceCount { get; set; } = 1;
+    /// <summary>Numbers a control card offers (1..N, at most 6) and jobs the talent market offers (the first N, at most 3).</summary>
+    public int ControlNumbers { get; set; } = 6;
+    public int JobsOffered { get; set; } = 3;
     /// <summary>Time given to a computer player's piece per step (there is no arrival signal for it).</summary>
     public int BotStepMs { get; set; } = 500;
     /// <summary>Forced roll results (1..12), used before random ones.</summary>

@@ -99,6 +99,63 @@ public class HomeTests
         }
     }
 
+    [Fact]
+    public void ControlDicePanelShowsOnlyTheNumbersOfferedThisTime()
+    {
+        const string Numbers = Board + "/UI_CtrollDice/Viewport/Content/";
+        using (GameRun game = new GameRun())
+        {
+            StartTwoPlayerMatch(game);
+            for (int seat = 0; seat < 2; seat++)
+            {
+                game.Until(() => game.Find(Board + "/UI_DiceOrCard") != null && game.Selected.name == "DickButton", 20);
+                game.Press(KeyCode.UpArrow);
+                game.Press(KeyCode.LeftArrow);
+                game.Press(KeyCode.LeftArrow);
+                game.Press(KeyCode.Return);      // the control dice card
+                game.Until(() => game.Selected != null && game.Selected.name == "BtyDice_1");
+                if (seat == 1) break;
+                Assert.NotNull(game.Find(Numbers + "Dice_6/BtyDice_6"));
+                for (int i = 0; i < 4; i++) game.Press(KeyCode.RightArrow);
+                game.Press(KeyCode.Return);      // 1P takes five steps, to a treasure
+                game.Server.ControlNumbers = 3;
+            }
+            Assert.NotNull(game.Find(Numbers + "Dice_3/BtyDice_3"));
+            Assert.Null(game.Find(Numbers + "Dice_4/BtyDice_4"));
+            Assert.Null(game.Find(Numbers + "Dice_6/BtyDice_6"));
+        }
+    }
+
+    [Fact]
+    public void TalentMarketShowsOnlyTheJobsOfferedThisTime()
+    {
+        const string Jobs = Board + "/UI_Talentmarket/WorkBG/Content/";
+        using (GameRun game = new GameRun())
+        {
+            foreach (int roll in new[] { 12, 12, 6, 6 }) game.Server.Rolls.Enqueue(roll);
+            StartTwoPlayerMatch(game);
+            for (int turn = 0; turn < 4; turn++)
+            {
+                game.Until(() => game.Find(Board + "/UI_DiceOrCard") != null && game.Selected.name == "DickButton", 20);
+                game.Press(KeyCode.Return);
+                if (turn == 3) break;
+                if (turn < 2)
+                {
+                    game.Until(() => game.Selected != null && game.Selected.name == "BuyButton", 20);
+                    game.Press(KeyCode.RightArrow);
+                    game.Press(KeyCode.Return);  // no, thanks
+                    continue;
+                }
+                game.Until(() => game.Find(Jobs + "Work_3") != null, 20);
+                game.Press(KeyCode.Return);      // 1P takes the first job
+                game.Server.JobsOffered = 1;
+            }
+            game.Until(() => game.Find(Jobs + "Work_1") != null, 20);
+            Assert.Null(game.Find(Jobs + "Work_2"));
+            Assert.Null(game.Find(Jobs + "Work_3"));
+        }
+    }
+
     /// <summary>From the hall: home mode, 2 players, 1P and 2P take the first two roles, Start.</summary>
     static void StartTwoPlayerMatch(GameRun game)
     {
