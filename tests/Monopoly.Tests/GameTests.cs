@@ -141,6 +141,7 @@ public class GameTests
             ToBoard(game);
             game.Server.Rolls.Enqueue(9);        // prison: no choice to make
             game.Press(KeyCode.Return);
+            game.Until(() => game.Find(Hud + "/PrisionInfo") != null && game.Text(Hud + "/PrisionInfo/PrisionText") == "监禁中，剩余时间：30秒");
             game.Until(() => game.Find(Board + "/UI_GameEnd") != null, 20);
             Assert.Equal("BackHallButton", game.Selected.name);
             Assert.Equal("总共：150万", game.Text(Board + "/UI_GameEnd/Image_Loser/InfoBG/TotalMoneyText"));
