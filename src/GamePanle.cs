@@ -136,12 +136,18 @@ public class GamePanle : MonoBehaviour, KeyInputListener
 
         Singleton<EventDispatcher>.Instance.RegistEventListener(EventNames.GameEndEvent, oGameEvent);
 
+        // A panel enabled again after the first player entered listens again for its bankruptcy.
+        if (mPlayerID != null)
+        {
+            Singleton<EventDispatcher>.Instance.RegistEventListener(string.Format(EventNames.BankruptEvent, mPlayerID), RuptEvent);
+        }
+
         Singleton<InputKeyManager>.Instance.register(this);
     }
 
     /// <summary>
     /// The bankrupt listener is removed here under the key built from mPlayerID, matching the
-    /// registration made when the first player entered.
+    /// registration made when the first player entered, or again in OnEnable.
     /// </summary>
     private void OnDisable()
     {

@@ -33,8 +33,8 @@ public class ModelAnimationQueue : MonoBehaviour
 
 	void Update()
 	{
+		mCurrentTime += Time.deltaTime;
 		float timeCount = mStateTime[mState];
-		// Nothing here advances mCurrentTime and play is never called, so the state stays Idle.
 		if (mCurrentTime - timeCount >= 0)
 		{
 			int nextState = (int)mState + 1;
@@ -42,6 +42,7 @@ public class ModelAnimationQueue : MonoBehaviour
 			nextState %= 4;
 			mState = (State)nextState;
 			mCurrentTime = 0;
+			play();
 		}
 	}
 

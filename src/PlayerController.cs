@@ -134,13 +134,13 @@ public class PlayerController : MonoBehaviour
 
     private void Update()
     {
-        // Smile and Sad are one-shot clips: once normalized time reaches 1 the piece falls back to
-        // Idle.
+        // Smile and Sad are one-shot clips: once the animator plays the clip and its normalized time
+        // reaches 1 the piece falls back to Idle.
         if (mCurrentState == State.Smile || mCurrentState == State.Sad)
         {
             AnimatorStateInfo asi = mAnimator.GetCurrentAnimatorStateInfo(0);
             float process = asi.normalizedTime;
-            if (process >= 1.0f)
+            if (asi.IsName(mStates[mCurrentState]) && process >= 1.0f)
             {
                 enterState(State.Idle);
             }

@@ -185,13 +185,17 @@ public class UIRoleMessage : MonoBehaviour {
 		if (result.Uid != mPlayerID) {
 
 			transform.GetComponent<RectTransform>().DOScale(Vector3.one, 0.2f);
-			mCurrentControlIcon.gameObject.SetActive(false);
+			if (mCurrentControlIcon) {
+				mCurrentControlIcon.gameObject.SetActive(false);
+			}
 
 		} else {	// 当前控制玩家
 
 			transform.GetComponent<RectTransform>().DOScale(mScale, 0.2f);
-			mCurrentControlIcon.gameObject.SetActive(true);
-			mCurrentControlIcon.DORestart();
+			if (mCurrentControlIcon) {
+				mCurrentControlIcon.gameObject.SetActive(true);
+				mCurrentControlIcon.DORestart();
+			}
 		}
 	}
 

@@ -25,7 +25,9 @@ namespace UnityEngine
 
     public struct AnimatorStateInfo
     {
+        internal string name;
         public float normalizedTime { get; internal set; }
+        public bool IsName(string stateName) { return stateName == name; }
     }
 
     public struct AnimatorClipInfo
@@ -34,15 +36,16 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// Plays one clip of <c>clipLength</c> seconds (a view value) for every state, restarted by SetTrigger/Play; the
-    /// normalized time reaches 1 at the clip's end, and each event of the clip calls its method by name
-    /// on the object when the clip reaches the event's time.
+    /// Plays one clip of <c>clipLength</c> seconds (a view value) for every state, restarted by SetTrigger/Play, which
+    /// enter the state of the trigger's name; the normalized time reaches 1 at the clip's end, and each event of the
+    /// clip calls its method by name on the object when the clip reaches the event's time.
     /// </summary>
     public class Animator : Behaviour
     {
         public float clipLength = 1f;
         AnimationClip mClip;
         float mTime;
+        string mState;
 
         AnimationClip clip
         {
@@ -58,13 +61,14 @@ namespace UnityEngine
 
         public void Play(string stateName)
         {
+            mState = stateName;
             mTime = 0f;
             FrameHooks.Ensure();
         }
 
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
-            return new AnimatorStateInfo { normalizedTime = mTime / clip.length };
+            return new AnimatorStateInfo { name = mState, normalizedTime = mTime / clip.length };
         }
 
         public AnimatorClipInfo[] GetCurrentAnimatorClipInfo(int layerIndex)
