@@ -30,10 +30,9 @@ public class DestinyMessage : MonoBehaviour
         mCardBG=transform.Find("BtyCardbg").GetComponent<Image>();
     }
 
-    void Start()
+    void OnEnable()
     {
-        // Selection events are added in Start but removed in OnDisable, so after one disable and
-        // re-enable the handler is gone.
+        // Selection events are added on enable and removed in OnDisable.
         EventTriggerListener.Get(Bty.gameObject).OnSelected += onchoice;
     }
     private void OnDisable()

@@ -16,7 +16,7 @@ public class DestinyPanle : MonoBehaviour
     }
     MessageType mType;
     /// <summary>
-    /// This is cleared by onClearn, but the card objects stay as children. Calling setData again
+    /// This is cleared by onClearn, which also destroys the card objects. Calling setData again
     /// without onClearn throws, because Add rejects a duplicate key.
     /// </summary>
     Dictionary<MessageType, DestinyMessage> mDesList = new Dictionary<MessageType, DestinyMessage>();
@@ -87,6 +87,10 @@ public class DestinyPanle : MonoBehaviour
 
     public void onClearn()
     {
+        foreach (DestinyMessage message in mDesList.Values)
+        {
+            Destroy(message.gameObject);
+        }
         mDesList.Clear();
         gameObject.SetActive(false);
     }

@@ -296,16 +296,15 @@ public class GameMission : SocketMission
             return;
         }
         Debug.Log("onGameBetBegin");
-        if (ClientConfig.NoUITest)
-        {
-            // In UI-less test mode the client rolls right away, which sets mAcceptMesg before
-            // currentUid is updated below, so the request carries the previous currentUid.
-            rollDice();
-        }
         GameBetBegin response = data.Unpack<GameBetBegin>();
         // currentUid now follows whoever's turn it is, and every later request and per-player
         // sound uses it.
         this.mMain.currentUid = response.Uid;
+        if (ClientConfig.NoUITest)
+        {
+            // In UI-less test mode the client rolls right away, for the player whose turn it is.
+            rollDice();
+        }
         this.mMain.onBetBegin();
         Singleton<EventDispatcher>.Instance.DispatchEvent(EventNames.BetActiveEvent, data.Unpack<GameBetBegin>());
     }

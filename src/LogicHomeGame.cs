@@ -213,9 +213,9 @@ public class LogicHomeGame : LogicGame
         Debug.Log("PlayerEnter:" + currentUid);
 
         Singleton<EventDispatcher>.Instance.DispatchEvent(EventNames.PlayerEnterEvent, p);
-        // Loading completes once every created player has entered; the first player to enter
+        // Loading completes once every seat's player has entered; the first player to enter
         // starts the turn.
-        if (Singleton<PlayerManager>.Instance.getPlayerCount() == palyerUid.Count)
+        if (mMaxPlayerCount == palyerUid.Count)
         {
             mLoadingStatus = LoadingStatus.LS_Complete;
             //设置一下第一个进入的为起始玩家

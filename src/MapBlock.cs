@@ -29,7 +29,11 @@ public class MapBlock : MonoBehaviour
 
     void OnDisable()
     {
-        // Only the dictionary is cleared; spawned roadblock objects are not destroyed here.
+        // Spawned roadblock objects are destroyed with their entries.
+        foreach (GameObject g in obstracle.Values)
+        {
+            Destroy(g);
+        }
         obstracle.Clear();
     }
 

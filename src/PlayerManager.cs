@@ -105,6 +105,10 @@ public class PlayerManager : Singleton<PlayerManager>
         player.destroy();
 
         mPlayers.Remove(uid);
+        if (player == mLocalPlayer)
+        {
+            mLocalPlayer = null;
+        }
     }
 
     public void destroy()
@@ -115,6 +119,7 @@ public class PlayerManager : Singleton<PlayerManager>
         }
 
         mPlayers.Clear();
+        mLocalPlayer = null;
     }
 
     public void update(float delta)

@@ -28,7 +28,10 @@ public class StaticNodeInfo : MonoBehaviour
 
     void Awake()
     {
-        init();
+        if (!mInit)
+        {
+            init();
+        }
     }
 
     public void getIndex(int index)
