@@ -65,7 +65,7 @@ public class GuideHall : MonoBehaviour, KeyInputListener {
         t.SetActive(true);
     }
     public void startFreeGuide() {
-        StartCoroutine(FreeStarBty());
+        StartCoroutine("FreeStarBty");
     }
 
     public void startHomeGuide() {
@@ -77,6 +77,8 @@ public class GuideHall : MonoBehaviour, KeyInputListener {
             mPopCount++;
             isNext_1 = false;
             StopCoroutine("FreeStarBty");
+            // The stopped guide may have locked the keys while waiting to show; the popup needs them.
+            GuideCtrl.Instance.ChangerKeyAllow(true, true);
         } else {
             mPopCount--;
             // The free guide restarts only when the last popup closes. An extra close would push
@@ -84,8 +86,7 @@ public class GuideHall : MonoBehaviour, KeyInputListener {
             if (mPopCount == 0) {
                 isNext_1 = true;
                 isNext_1_2 = false;
-                // The string form is needed so StopCoroutine("FreeStarBty") can stop it. The
-                // instance started by startFreeGuide is not started by name.
+                // The string form is needed so StopCoroutine("FreeStarBty") can stop it.
                 StartCoroutine("FreeStarBty");
             }
         }

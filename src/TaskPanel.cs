@@ -22,6 +22,7 @@ public class TaskPanel : MonoBehaviour,KeyInputListener {
 	private Text mMoney;
 	private long mIncreaseMoney;
 	private List<RectTransform> mTipsList = new List<RectTransform>();
+	private Coroutine mMoneyAnimation;
 
 	private Button okButton;
 	void Awake()
@@ -57,21 +58,24 @@ public class TaskPanel : MonoBehaviour,KeyInputListener {
 	private void tipAnimation()
 	{
 		StartCoroutine(createTips());
-		StopCoroutine("MoneyAnimation");
-		StartCoroutine(MoneyAnimation(Singleton<UserInfo>.Instance.lastMoney,Singleton<UserInfo>.Instance.money));
+		if (mMoneyAnimation != null)
+		{
+			StopCoroutine(mMoneyAnimation);
+		}
+		mMoneyAnimation = StartCoroutine(MoneyAnimation(Singleton<UserInfo>.Instance.lastMoney,Singleton<UserInfo>.Instance.money));
 	}
 
 	/// <summary>
 	/// f grows by 0.005 per step, so about 200 steps reach f = 1. For example, counting 100→300
-	/// passes 101, 102 and so on. Lerp clamps at 1, which lets the text finally equal `to` and end
-	/// the loop.
+	/// passes 101, 102 and so on. From f = 1 on the text is `to` itself, which ends the loop even
+	/// where a float cannot hold `to` exactly.
 	/// </summary>
 	IEnumerator MoneyAnimation(long from,long to)
 	{
 		float f = 0;
 		while(true)
 		{
-			long number =(long) Mathf.Lerp(from,to,f);
+			long number = f >= 1 ? to : (long) Mathf.Lerp(from,to,f);
 			mMoney.text = number.ToString();
 			f += 0.005f;
 			yield return new WaitForSeconds(0.005f);
@@ -152,8 +156,8 @@ public class TaskPanel : MonoBehaviour,KeyInputListener {
 				gobj.transform.localPosition = new Vector3(gobj.transform.localPosition.x,gobj.transform.localPosition.y,0);
 			}
 			gobj.transform.localScale = Vector3.one;
-			tipAnimation();
 		}
+		tipAnimation();
 	}
 
 	private void onSure()

@@ -18,8 +18,16 @@ public class HallTests
         {
             game.EnterHall();
             Logon.CreateRoleRequest role = game.Server.Received.OfType<Logon.CreateRoleRequest>().Single();
-            // 5 000 000 and the login task's 2 000, counted up, then in 万
-            game.Until(() => game.Text(Hall + "/RoleImage/MoneyText") == "500万");
+            // 5 000 000 and the login task's 2 000, counted up, then in 万; the one finished task's tip floats once
+            System.Collections.Generic.HashSet<object> tips = new System.Collections.Generic.HashSet<object>(System.Collections.Generic.ReferenceEqualityComparer.Instance);
+            game.Until(() => game.Find(Task) != null);
+            game.Until(() =>
+            {
+                foreach (Transform t in game.Find(Task).transform)
+                    if (t.name == "TaskTip(Clone)") tips.Add(t.gameObject);
+                return game.Text(Hall + "/RoleImage/MoneyText") == "500万";
+            });
+            Assert.Single(tips);
             Assert.Equal("剩余游戏次数：3次", game.Text(Hall + "/NewbieTutorial/CountText"));
             // the task popup: the third task's reward, from its obtain JSON
             Transform tasks = game.Find(Task + "/BGImage/ScrollView1234/Viewport/Content").transform;
@@ -28,6 +36,12 @@ public class HallTests
             Assert.Null(game.Find(Hall + "/RankList/List_1"));
             Assert.Equal(role.Name, game.Text(Hall + "/RankList/List_6/Name"));
             Assert.Equal("未上榜", game.Text(Hall + "/RankList/List_6/Text"));
+            // the first-time hint waits until the task popup is closed
+            game.Wait(3);
+            Assert.Null(game.Find(Hall + "/NewGuideHolder/NoticeFreMatch"));
+            game.Press(KeyCode.Return);
+            Assert.Null(game.Find(Task));
+            game.Until(() => game.Find(Hall + "/NewGuideHolder/NoticeFreMatch") != null);
         }
     }
 
