@@ -30,15 +30,20 @@ public class UICardPackageItem : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// isFree is set once the dialog opens, so later clicks open no further dialogs.
+	/// isFree is set once the dialog opens, so later clicks open no further dialogs until it is
+	/// cancelled.
 	/// </summary>
 	public void onClick() {
 
 		if (isFree)
 			return;
 
-		Singleton<UIManager>.Instance.openCommonMsg("UICardPackageItem", UIComomMsg.Type.OKAndCancel, "确定" + mData.Desc + "?", buyConfirm, null);
+		Singleton<UIManager>.Instance.openCommonMsg("UICardPackageItem", UIComomMsg.Type.OKAndCancel, "确定" + mData.Desc + "?", buyConfirm, buyCancel);
 		isFree = true;
+	}
+
+	void buyCancel() {
+		isFree = false;
 	}
 
 	void buyConfirm() {

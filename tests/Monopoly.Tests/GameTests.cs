@@ -54,6 +54,9 @@ public class GameTests
             Assert.NotNull(game.Find(Prewar + "/Camera/Model/BossCai(Clone)"));
             game.Press(KeyCode.DownArrow);
             game.Press(KeyCode.DownArrow);
+            game.Press(KeyCode.Return);
+            game.Press(KeyCode.RightArrow);
+            game.Press(KeyCode.Return);          // "buy the package?" Cancel: it can be chosen again
             AndroidDevice.AnswerNextPayAsPaid();
             game.Press(KeyCode.Return);
             game.Press(KeyCode.Return);          // "buy the package?" OK
