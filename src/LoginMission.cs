@@ -195,6 +195,8 @@ public class LoginMission : SocketMission
             return;
         }
         Singleton<UserInfo>.Instance.token = resp.Token;
+        // Saved for the next start, as a login success is.
+        PlayerPrefs.SetString(ClientConfig.DeviceID, resp.Token);
         // The reply gives no avatar, so the head image is stored as empty.
         Singleton<UserInfo>.Instance.setBaseInfo(resp.Uid, resp.Nick, System.String.Empty, System.String.Empty);
         mMain.onLoginResponse(resp.HallIp, resp.HallPort);

@@ -23,14 +23,8 @@ public class LoginTests
         try
         {
             string data;
+            // Creating the role saves its token.
             using (GameRun game = new GameRun(server)) { game.EnterHall(); data = game.DataPath; }
-            // The role exists now: the device login gets the token, which is saved.
-            using (GameRun game = new GameRun(server, data))
-            {
-                game.Until(() => game.Find(GameRun.WaitBox) == null && game.Selected != null && game.Selected.name == "BtyFacility");
-                game.Press(KeyCode.Return);
-                game.Until(() => game.Find(GameRun.Hall) != null);
-            }
             int before = server.Received.OfType<Logon.LoginRequest>().Count();
             using (GameRun game = new GameRun(server, data))
             {
