@@ -256,8 +256,8 @@ public class GuideGamingLandBuy : MonoBehaviour, KeyInputListener
             if (key != Key.OK && key != Key.Back)
             {
                 mNextStep = true;
-                // Direction keys are consumed while listening, so they only advance the step and
-                // do not move the selection.
+                // Direction keys are consumed while listening, so no other listener sees them; the
+                // event system still moves the selection.
                 return true;
             }
         }

@@ -241,12 +241,12 @@ public class GuideGamingPrision : MonoBehaviour, KeyInputListener
 	{
 		yield return new WaitForSeconds (19f);
 		mIntroduceToll.gameObject.SetActive(true);
-		// Slides in to x 678 over one second, waits two seconds, then starts sliding out to 1236;
-		// the object is deactivated in the same frame the slide-out starts, so the exit tween is
-		// not seen.
+		// Slides in to x 678 over one second, waits two seconds, then slides out to 1236 over one
+		// second and is deactivated.
 		mIntroduceToll.gameObject.transform.DOLocalMoveX (678f,1f);
 		yield return new WaitForSeconds (2f);
 		mIntroduceToll.gameObject.transform.DOLocalMoveX (1236f,1f);
+		yield return new WaitForSeconds (1f);
 		mIntroduceToll.gameObject.SetActive(false);
 
 	}

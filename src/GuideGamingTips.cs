@@ -341,6 +341,9 @@ public class GuideGamingTips : MonoBehaviour,KeyInputListener
 		yield return new WaitForFixedUpdate();
 
 		GuideGameingCtrl.Instance.MKeyListen = true;
+		// Cleared before waiting so that a key released during an earlier step cannot skip this
+		// panel at once.
+		mNextStep = false;
 		while (true)
 		{
 			if (mNextStep)

@@ -40,9 +40,9 @@ public class GuideModel : MonoBehaviour {
         private string json;
 
         private void SavaJson(Model data) {
-            // This writes under Application.dataPath/Resources, which exists in the editor. The
-            // extension also differs from the asset name Resources.Load resolves.
-            string path = Application.dataPath + "/Resources/NewPlayerNoticeJson.text";
+            // This writes under Application.dataPath/Resources, which exists in the editor, as the
+            // text asset that GetJsonData loads.
+            string path = Application.dataPath + "/Resources/NewPlayerNoticeJson.txt";
             if (!File.Exists(path)) {
                 listNewModel = new ListModel();
                 listNewModel.listModel.Add(data);

@@ -108,8 +108,9 @@ public class HomeRoleSelectedPanel : MonoBehaviour, KeyInputListener
         {
             return;
         }
-        // The cards are added to the existing list, so pressing the button twice would send each
-        // card twice. The list is cleared only by BackHall.
+        // The list is filled afresh on each press, so pressing the button again sends each card
+        // once.
+        mCardInfo.Clear();
         mCardInfo.AddRange(mData.CardList);
         mHall.matchGameHome(mModName, mRoleModeID, mCardInfo);
 

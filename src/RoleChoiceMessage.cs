@@ -104,7 +104,8 @@ public class RoleChoiceMessage : MonoBehaviour
     public void onSelect()
     {
         onchoice(null);
-        // Adds a handler on each call, so repeated calls add duplicate panel callbacks.
+        // The panel callback is added once, however often this is called.
+        EventTriggerListener.Get(gameObject).OnSelected -= mRp.onchoice;
         EventTriggerListener.Get(gameObject).OnSelected += mRp.onchoice;
         UnityEngine.EventSystems.EventSystem.current.SetSelectedGameObject(transform.gameObject);//回调选中
     }

@@ -15,7 +15,7 @@ public class TaskMessage : MonoBehaviour
     GameObject mTaskAnimation;
 
     /// <summary>
-    /// Starts at 2, so before the first setData no reward amount is added to the panel.
+    /// The shown task's state; 2, which changes no look, until setData sets it.
     /// </summary>
     int stateID = 2;
 
@@ -50,9 +50,8 @@ public class TaskMessage : MonoBehaviour
             if (jsonNum.IsInt)
             {
                 int num = (int)jd[i]["num"];
-                // Uses the previous task's state, as stateID is updated only after the loop; the
-                // second reward is always added.
-                if (stateID == 0 || i == 1)
+                // Only a task in state 0 adds its rewards.
+                if (state.State == 0)
                 {
                     tPanel.IncreasMoney(num);
                 }
@@ -61,7 +60,7 @@ public class TaskMessage : MonoBehaviour
             else if (jsonNum.IsLong)
             {
                 long num = (long)jd[i]["num"];
-                if (stateID == 0 || i == 1)
+                if (state.State == 0)
                 {
                     tPanel.IncreasMoney(num);
                 }
@@ -105,7 +104,7 @@ public class TaskMessage : MonoBehaviour
         mTaskAnimation.gameObject.SetActive(true);
         mTaskAnimation.transform.DOScale(new Vector3(1, 1, 1), 0.5f);
         yield return new WaitForSeconds(0.5f);
-        mTaskAnimation.transform.DOMoveY(mTaskAnimation.transform.localPosition.y + 300, 1f);
+        mTaskAnimation.transform.DOMoveY(mTaskAnimation.transform.position.y + 300, 1f);
         yield return new WaitForSeconds(1);
         mTaskAnimation.gameObject.SetActive(false);
         mTaskName.gameObject.SetActive(false);

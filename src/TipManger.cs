@@ -26,7 +26,9 @@ public class TipManger : MonoBehaviour
         Monopoly.Notice mData = eb.eventValue as Monopoly.Notice;
         Notice.SetData(mData);
         Notice.gameObject.SetActive(true);
-        StartCoroutine(NoticeWaitTime());
+        // A newer notice restarts the wait, so an older one's wait cannot hide it early.
+        StopCoroutine("NoticeWaitTime");
+        StartCoroutine("NoticeWaitTime");
     }
     IEnumerator NoticeWaitTime()
     {

@@ -133,9 +133,12 @@ public class UIManager : Singleton<UIManager>
 	public void openCommonMsg(string name, UIComomMsg.Type type, string msg, UIComomMsg.OnClick okCallback, UIComomMsg.OnClick cancelback)
 	{
 		GameObject go = openUI(name, "UI/Prefab/MsgBox/UIComom", Level.Secondary);
-		// A component is added every time, so reopening a box that is already open stacks a second
-		// UIComomMsg on it.
-		UIComomMsg uiWaitMsg = go.AddComponent<UIComomMsg>();
+		// Reopening a box that is already open reuses its UIComomMsg with the new text and callbacks.
+		UIComomMsg uiWaitMsg = go.GetComponent<UIComomMsg>();
+		if (uiWaitMsg == null)
+		{
+			uiWaitMsg = go.AddComponent<UIComomMsg>();
+		}
 		uiWaitMsg.setComMsg(name, msg, type, okCallback,cancelback);
 	}
 
