@@ -61,6 +61,16 @@ public class ProtocolTests
         public void Send(IMessage m) { send(Any.Pack(m)); }
     }
 
+    /// <summary>One frame as SocketEngine writes it: a 4-byte length, then a wrap.</summary>
+    static wrap ReadFrame(NetworkStream s)
+    {
+        byte[] len = new byte[4];
+        s.ReadExactly(len);
+        byte[] body = new byte[BitConverter.ToInt32(len, 0)];
+        s.ReadExactly(body);
+        return wrap.Parser.ParseFrom(body);
+    }
+
     [Fact]
     public void FrameReadBySocketEngineReachesTheHandlerOfItsType()
     {
@@ -72,11 +82,7 @@ public class ProtocolTests
         using (TcpClient peer = server.AcceptTcpClient())
         {
             NetworkStream s = peer.GetStream();
-            byte[] len = new byte[4];
-            s.ReadExactly(len);
-            byte[] body = new byte[BitConverter.ToInt32(len, 0)];
-            s.ReadExactly(body);
-            Assert.Equal("type.googleapis.com/monopoly.GameReady", wrap.Parser.ParseFrom(body).Data.Single().TypeUrl);
+            Assert.Equal("type.googleapis.com/monopoly.GameReady", ReadFrame(s).Data.Single().TypeUrl);
 
             MoneyUpdate money = new MoneyUpdate { Uid = "u", Count = 7 };
             wrap w = new wrap();
@@ -110,11 +116,7 @@ public class ProtocolTests
             NetworkStream s = peer.GetStream();
             foreach (IMessage expected in new IMessage[] { big, new GameReady() })
             {
-                byte[] len = new byte[4];
-                s.ReadExactly(len);
-                byte[] body = new byte[BitConverter.ToInt32(len, 0)];
-                s.ReadExactly(body);
-                Assert.Equal(Any.Pack(expected), wrap.Parser.ParseFrom(body).Data.Single());
+                Assert.Equal(Any.Pack(expected), ReadFrame(s).Data.Single());
             }
             mission.destroy();
         }
