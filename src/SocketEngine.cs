@@ -116,7 +116,7 @@ public class SocketEngine
             }
 
             // Non-blocking receives let ThreadRecv also service the send queue on each pass; the
-            // 10035 error it handles below comes from this mode.
+            // WouldBlock error it handles below comes from this mode.
             mSocket.Blocking = false;
             m_bConnected = true;
 
@@ -213,7 +213,7 @@ public class SocketEngine
     
     /// <summary>
     /// Writes sendData from byte sent on and advances sent; true once every byte is written. A send
-    /// that would block (10035) writes nothing and leaves the rest for a later call.
+    /// that would block writes nothing and leaves the rest for a later call.
     /// </summary>
     private bool Send(Socket socket, byte[] sendData, ref int sent)
     {
@@ -224,7 +224,7 @@ public class SocketEngine
         }
         catch (SocketException se)
         {
-            if ((int)se.SocketErrorCode != 10035)
+            if (se.SocketErrorCode != SocketError.WouldBlock)
             {
                 processException(se.ErrorCode, se.Message);
             }
@@ -246,7 +246,7 @@ public class SocketEngine
         }
         catch (SocketException se)
         {
-            if ((int)se.SocketErrorCode != 10035)
+            if (se.SocketErrorCode != SocketError.WouldBlock)
             {
                 processException(se.ErrorCode, se.Message);
             }
@@ -263,7 +263,7 @@ public class SocketEngine
     {
         Socket socket = this.mSocket;
 
-        int num = 0;
+        int received = 0;
         byte[] sendBuffer = null;
         int sent = 0;
 
@@ -277,33 +277,32 @@ public class SocketEngine
 
                 // Appends after the unread bytes; readBuff compacts the buffer so this range stays
                 // at least 128 bytes long.
-                num = socket.Receive(this.mReceiveBuf, startIndex, this.mReceiveBuf.Length - startIndex, SocketFlags.None);
+                received = socket.Receive(this.mReceiveBuf, startIndex, this.mReceiveBuf.Length - startIndex, SocketFlags.None);
             }
             catch (SocketException se)
             {
-                // 10060 (timeout) and 10035 (would block) mean no data yet and are not treated as
-                // a disconnect.
-                if ((int)se.SocketErrorCode == 10060 || (int)se.SocketErrorCode == 10035)
+                // TimedOut and WouldBlock mean no data yet and are not treated as a disconnect.
+                if (se.SocketErrorCode == SocketError.TimedOut || se.SocketErrorCode == SocketError.WouldBlock)
                 {
-                    num = 0;
+                    received = 0;
                 }
                 else
                 {
-                    num = 0;
+                    received = 0;
                     processException(se.ErrorCode, se.Message);
                     break;
                 }
             }
             catch (System.ObjectDisposedException ode)
             {
-                num = 0;
+                received = 0;
                 processException(-1, ode.Message);
                 break;
             }
 
-            if (num > 0)
+            if (received > 0)
             {
-                mReceiveSize += num;
+                mReceiveSize += received;
                 if(!readBuff(mReceiveBuf))
                 {
                     break;
@@ -408,8 +407,8 @@ public class SocketEngine
         // Space left after the unread data. Below 128 bytes the unread data is moved to the front.
         // For example, offset 8000 with 100 unread bytes leaves 92 bytes, so the 100 bytes move to
         // index 0.
-        int num2 = buff.Length - (this.mOffset + this.mReceiveSize);
-        if (num2 < 128)
+        int space = buff.Length - (this.mOffset + this.mReceiveSize);
+        if (space < 128)
         {
             System.Array.Copy(buff, this.mOffset, buff, 0, this.mReceiveSize);
             this.mOffset = 0;
