@@ -48,7 +48,7 @@ public class GuideGamingUpHouse : MonoBehaviour, KeyInputListener {
     }
     public void StartGuideCreatHouse() {
         GuideGameingCtrl.Instance.NoticeTips().gameObject.SetActive(false);
-        ((ButtonListener)mProHouse.transform.GetComponent<ButtonListener>()).enabled = false;
+        mProHouse.transform.GetComponent<ButtonListener>().enabled = false;
         StartCoroutine(CreatHouse());
     }
 
@@ -57,7 +57,7 @@ public class GuideGamingUpHouse : MonoBehaviour, KeyInputListener {
     }
 
     public void StartGuideUpPanel() {
-        ((ButtonListener)mProHouse.transform.GetComponent<ButtonListener>()).enabled = false;
+        mProHouse.transform.GetComponent<ButtonListener>().enabled = false;
         StartCoroutine(UpHousePanel());
     }
 
@@ -79,7 +79,7 @@ public class GuideGamingUpHouse : MonoBehaviour, KeyInputListener {
         TrueUI(mIntroduceUpHouse);
         yield return new WaitForSeconds(2F);
         FalseUI(mIntroduceUpHouse);
-        ((ButtonListener)mProHouse.transform.GetComponent<ButtonListener>()).enabled = true;
+        mProHouse.transform.GetComponent<ButtonListener>().enabled = true;
         // Only OK is re-enabled here, so the player can confirm the house panel but cannot move
         // the selection.
         GuideCtrl.Instance.ChangerKeyAllow(false, true);
@@ -158,7 +158,7 @@ public class GuideGamingUpHouse : MonoBehaviour, KeyInputListener {
         GuideCtrl.Instance.ChangerKeyAllow(false, false);
         yield return new WaitForSeconds(2F);
         FalseUI(mIntroduceUpHouse);
-        ((ButtonListener)mProHouse.transform.GetComponent<ButtonListener>()).enabled = true;
+        mProHouse.transform.GetComponent<ButtonListener>().enabled = true;
     }
 
     public IEnumerator UpHouseAfter(GameObject one, GameObject two, GameObject seleadObj, Key KEY) {

@@ -22,7 +22,7 @@ public class HRtimeMessage : MonoBehaviour
 	public void setData(JobInfo data)
     {
 
-        this.mTime = (float)data.Time;
+        this.mTime = data.Time;
         // It is started by name, so StopCoroutine("CountTime") can stop it; calling setData again
         // runs two timers at once.
         StartCoroutine("CountTime", (int)mTime);

@@ -57,7 +57,7 @@ public class StaticBlockInfo : MonoBehaviour
 
     public void upgrade()
     {
-        GameObject go = GameObject.Instantiate(mUpgradeParticle) as GameObject;
+        GameObject go = GameObject.Instantiate(mUpgradeParticle);
         // Local position is captured before reparenting and reapplied, so the prefab offset
         // becomes relative to the building.
         Vector3 lp = go.transform.localPosition;

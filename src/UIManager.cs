@@ -166,7 +166,7 @@ public class UIManager : Singleton<UIManager>
 		else
 		{
 			GameObject uiPath = ResourceManager.Instance.load(path);
-			GameObject go = UnityEngine.Object.Instantiate(uiPath) as GameObject;
+			GameObject go = UnityEngine.Object.Instantiate(uiPath);
 			RectTransform g = go.GetComponent<RectTransform>();
 			// The rect values are saved because changing the parent can alter them; they are
 			// restored afterwards.
