@@ -180,7 +180,6 @@ public class GamePanle : MonoBehaviour, KeyInputListener
         // Home mode skips the bankruptcy screen; its end is handled by the home end panel in
         // oGameEvent.
         if (mGame is LogicHomeGame) return;
-        Monopoly.BankruptEvent msg = eb.eventValue as Monopoly.BankruptEvent;
         mEnd.gameObject.SetActive(false);
 
         mGameRupt.gameObject.SetActive(true);

@@ -81,7 +81,7 @@ public class GuideGamingCtrlDick : MonoBehaviour, KeyInputListener
         TrueUI(one);
         yield return new WaitForSeconds(2);
         FalseUI(one);
-        mNoticeDick.transform.GetChild(1).GetComponent<Text>().text= "按方向键<color=#FB0918FF><size=40>“左右”</size></color>，查看卡片属性卡片"; ;
+        mNoticeDick.transform.GetChild(1).GetComponent<Text>().text= "按方向键<color=#FB0918FF><size=40>“左右”</size></color>，查看卡片属性卡片";
         TrueUI(mNoticeDick);
         GuideCtrl.Instance.ChangerKeyAllow(true, false);
         mKEY = Key.Left;

@@ -21,7 +21,7 @@ public class GuideGamingWork : MonoBehaviour, KeyInputListener {
         mDickButton = this.transform.parent.parent.Find("UI_DiceOrCard/Dick/DickButton").gameObject;
         mWorkPanel = this.transform.parent.parent.Find("UI_Talentmarket").gameObject;
         mCardButton = mDickButton.transform.parent.parent.transform.Find("Card/CardBG/Card_1/ButtonCard_1").gameObject;
-        mNoticeDick = mNoticeDick = this.transform.parent.Find("Notice_LandBuy/IntroduceDick").gameObject;
+        mNoticeDick = this.transform.parent.Find("Notice_LandBuy/IntroduceDick").gameObject;
         mIntroduceWork = this.transform.Find("IntroduceWork").gameObject;
     }
     void OnEnable() {

@@ -102,7 +102,7 @@ public class GuideSelectedRole : MonoBehaviour, KeyInputListener
 		GuideCtrl.Instance.ChangerKeyAllow(false, false);
 		// Reads the first card only, so the response must hold at least one card. The text asks
 		// for Down, matching mKey below.
-		Text desText = transform.GetChild(2).GetChild(2).GetComponent<Text>(); ;
+		Text desText = transform.GetChild(2).GetChild(2).GetComponent<Text>();
 		desText.text = "恭喜您获得了一张" + res.CardList[0].Name + "卡:" + res.CardList[0].Desc + "\n按方向键<color=#FB0918FF><size=40>“下”</size></color>选择开始游戏吧！";
 		yield return new WaitForSeconds(2f);
 		transform.GetChild(2).gameObject.SetActive(true);
@@ -280,6 +280,6 @@ public class GuideSelectedRole : MonoBehaviour, KeyInputListener
 		}
 
 		// Never reports a key as handled, unlike the Back case in the home guide.
-		return false; ;
+		return false;
 	}
 }

@@ -193,8 +193,6 @@ public class HallMission : SocketMission
         }
         else
         {
-            string key = res.Uid;
-            string value = res.RoomID;
             mMain.matchResponse(res.Gameip, res.Gameport, res.RoomID);
         }
     }
@@ -208,9 +206,6 @@ public class HallMission : SocketMission
         }
         else
         {
-            string key = res.Uid;
-            string value = res.RoomID;
-
             mMain.matchHomeResponse(res.Gameip, res.Gameport, res.RoomID);
         }
     }

@@ -210,7 +210,6 @@ public class HallPanle : MonoBehaviour, KeyInputListener
 
     private void onUserTask(EventBase eb)
     {
-        TaskList taskList = eb.eventValue as TaskList;
         mTaskPanel.gameObject.SetActive(true);
         mTaskPanel.onUserTask(eb,this);
     }

@@ -47,7 +47,6 @@ public class HouseMessage : MonoBehaviour, KeyInputListener
     }
     private void BuyResponseEvent(EventBase eb)
     {
-        LandBuyResponse Response = eb.eventValue as LandBuyResponse;
          gameObject.SetActive(false);
     }
     public void setData(BuildingInfo data)

@@ -22,9 +22,8 @@ public class MapBlockNumber : MonoBehaviour {
         // background 1 with the foreground visible.
         text.text = Mathf.Abs(number).ToString();
         // Zero counts as negative and uses background 1, but its foreground stays hidden.
-        int index = number > 0 ? 0 : 1;
         bg.sprite = bgSprites[number > 0 ? 0 : 1];
         fg.gameObject.SetActive(number < 0);
-        fg.sprite = fgSprites[1]; ;
+        fg.sprite = fgSprites[1];
     }
 }

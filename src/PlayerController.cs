@@ -314,7 +314,7 @@ public class PlayerController : MonoBehaviour
         if (mMoving)
         {
             Destroy(gameObject.GetComponent<Rigidbody>());
-            Destroy(gameObject.GetComponent<CapsuleCollider>()); ;
+            Destroy(gameObject.GetComponent<CapsuleCollider>());
 
             mMoving = false;
 

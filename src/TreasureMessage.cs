@@ -28,7 +28,6 @@ public class TreasureMessage : MonoBehaviour
     {
         Text_tips.text = data.Desc;
         Text_Coin.text = " +$" + Singleton<UIManager>.Instance.moneyChange(data.Price);
-        Sprite sp = Resources.Load("UI/Image/TreasurBox/" + data.Icon) as Sprite;
         mIcon.sprite = Resources.Load("UI/Image/TreasurBox/" + data.Icon, typeof(Sprite)) as Sprite;
         // Icon starts below and moves to y 125 while growing to full size over one second.
         mIcon.transform.localPosition = new Vector3(-30,-175);

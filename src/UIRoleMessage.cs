@@ -269,8 +269,6 @@ public class UIRoleMessage : MonoBehaviour {
 	/// </summary>
 	void RuptEvent(EventBase eb){
 		
-		Monopoly.BankruptEvent res = eb.eventValue as Monopoly.BankruptEvent;
-		
 		Player p = Singleton<PlayerManager>.Instance.getPlayer (mPlayerID);
 		
 		mHandle.gameObject.SetActive (true);
@@ -291,8 +289,6 @@ public class UIRoleMessage : MonoBehaviour {
 		if(mLogicGame is LogicHomeGame)
 			return;
 
-		Monopoly.PrisonEvent res = eb.eventValue as Monopoly.PrisonEvent;
-		
 		Jail.gameObject.SetActive (true);
 
 		string ruTime = eb.eventValue as string;
