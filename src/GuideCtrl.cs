@@ -9,8 +9,8 @@ using UnityEngine.EventSystems;
 /// </summary>
 public class GuideCtrl : MonoBehaviour {
     public static GuideCtrl Instance;
-    bool mKeyLeft;
-    bool mKeyO;
+    bool mLastKeyLR;
+    bool mLastKeyOK;
     int isNewPlayer;
 
     Dictionary<string, int> isFrist = new Dictionary<string, int>();
@@ -38,15 +38,15 @@ public class GuideCtrl : MonoBehaviour {
     /// Only one level of history is kept. Calling this twice and then Init restores the middle
     /// state, not the original.
     /// </summary>
-    public void ChangerKeyAllow(bool one, bool two) {
-        mKeyLeft = mKeyLR;
-        mKeyO = mKeyOK;
-        mKeyLR = one;
-        mKeyOK = two;
+    public void ChangerKeyAllow(bool allowLR, bool allowOK) {
+        mLastKeyLR = mKeyLR;
+        mLastKeyOK = mKeyOK;
+        mKeyLR = allowLR;
+        mKeyOK = allowOK;
     }
 
     public void Init() {
-        ChangerKeyAllow(mKeyLeft, mKeyO);
+        ChangerKeyAllow(mLastKeyLR, mLastKeyOK);
     }
     public string GetOnSeleadObj(){
         // Throws when nothing is selected.

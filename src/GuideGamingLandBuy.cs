@@ -51,9 +51,9 @@ public class GuideGamingLandBuy : MonoBehaviour, KeyInputListener
         // is shown again.
         StartCoroutine(SwitchUI(mNotice_start, mNotice_start, null));
     }
-    public void mGuid(bool isTF = false)
+    public void ShowLandBuyGuide(bool show = false)
     {
-        mGuideLandBuy.gameObject.SetActive(isTF);
+        mGuideLandBuy.gameObject.SetActive(show);
     }
     public void AfterLandBuy()
     {

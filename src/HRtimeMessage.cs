@@ -6,12 +6,12 @@ using Monopoly;
 public class HRtimeMessage : MonoBehaviour 
 {
 
-    private Text mtime;
+    private Text mTimeText;
 
     public float mTime = 0;
 	void Awake () 
     {
-        mtime = transform.Find("Text").GetComponent<Text>();
+        mTimeText = transform.Find("Text").GetComponent<Text>();
 
 	}
 	
@@ -32,7 +32,7 @@ public class HRtimeMessage : MonoBehaviour
     {
         while (cTime > 0)
         {
-            mtime.text = "工作中，剩余： " + cTime + "秒";
+            mTimeText.text = "工作中，剩余： " + cTime + "秒";
             yield return new WaitForSeconds(1f);
             cTime--;
         }

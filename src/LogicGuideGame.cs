@@ -228,7 +228,7 @@ public class LogicGuideGame : LogicGame
 
     void offerLand()
     {
-        GuideGameingCtrl.Instance.NoticeDick().mGuid(true);
+        GuideGameingCtrl.Instance.NoticeDick().ShowLandBuyGuide(true);
         GuideCtrl.Instance.ChangerKeyAllow(false, true);
         Singleton<EventDispatcher>.Instance.DispatchEvent(EventNames.LandBuyEvent, land(mArrive, 0));
     }
@@ -239,7 +239,7 @@ public class LogicGuideGame : LogicGame
     /// </summary>
     public override void landBuyRequest(int index, long price)
     {
-        GuideGameingCtrl.Instance.NoticeDick().mGuid(false);
+        GuideGameingCtrl.Instance.NoticeDick().ShowLandBuyGuide(false);
         if (index >= 0)
         {
             Singleton<EventDispatcher>.Instance.DispatchEvent(EventNames.LandyBuyResponseEvent, new LandBuyResponse { Uid = fm, Result = 0 });

@@ -134,12 +134,12 @@ public class UIManager : Singleton<UIManager>
 	{
 		GameObject go = openUI(name, "UI/Prefab/MsgBox/UIComom", Level.Secondary);
 		// Reopening a box that is already open reuses its UIComomMsg with the new text and callbacks.
-		UIComomMsg uiWaitMsg = go.GetComponent<UIComomMsg>();
-		if (uiWaitMsg == null)
+		UIComomMsg uiComomMsg = go.GetComponent<UIComomMsg>();
+		if (uiComomMsg == null)
 		{
-			uiWaitMsg = go.AddComponent<UIComomMsg>();
+			uiComomMsg = go.AddComponent<UIComomMsg>();
 		}
-		uiWaitMsg.setComMsg(name, msg, type, okCallback,cancelback);
+		uiComomMsg.setComMsg(name, msg, type, okCallback,cancelback);
 	}
 
 	public void closeCommomMsgBox(string name)
@@ -165,8 +165,8 @@ public class UIManager : Singleton<UIManager>
 		}
 		else
 		{
-			GameObject uiPath = ResourceManager.Instance.load(path);
-			GameObject go = UnityEngine.Object.Instantiate(uiPath);
+			GameObject uiPrefab = ResourceManager.Instance.load(path);
+			GameObject go = UnityEngine.Object.Instantiate(uiPrefab);
 			RectTransform g = go.GetComponent<RectTransform>();
 			// The rect values are saved because changing the parent can alter them; they are
 			// restored afterwards.
