@@ -404,21 +404,21 @@ public class GameMission : SocketMission
     private void onCardHouseEvent(Any data)
     {
         Debug.Log("卡牌屋");
-        CardHouseEvent data2 = data.Unpack<CardHouseEvent>();
-        Singleton<EventDispatcher>.Instance.DispatchEvent(EventNames.CardHouseEvent, data2);
+        CardHouseEvent evt = data.Unpack<CardHouseEvent>();
+        Singleton<EventDispatcher>.Instance.DispatchEvent(EventNames.CardHouseEvent, evt);
     }
 
     private void onControlCardEvent(Any data)
     {
-        ControlCardEvent data2 = data.Unpack<ControlCardEvent>();
-        Singleton<EventDispatcher>.Instance.DispatchEvent(EventNames.ControlCardUseEvent, data2);
+        ControlCardEvent evt = data.Unpack<ControlCardEvent>();
+        Singleton<EventDispatcher>.Instance.DispatchEvent(EventNames.ControlCardUseEvent, evt);
     }
 
     private void onTreasureEvent(Any data)
     {
         Debug.Log("宝藏屋");
-        TreasureEvent data2 = data.Unpack<TreasureEvent>();
-        Singleton<EventDispatcher>.Instance.DispatchEvent(EventNames.TreasureHouseEvent, data2);
+        TreasureEvent evt = data.Unpack<TreasureEvent>();
+        Singleton<EventDispatcher>.Instance.DispatchEvent(EventNames.TreasureHouseEvent, evt);
     }
 
     private void onPrisonEvent(Any data)
@@ -435,8 +435,8 @@ public class GameMission : SocketMission
     private void onDestinyEvent(Any data)
     {
         Debug.Log("进入命运屋");
-        DestinyEvent data2 = data.Unpack<DestinyEvent>();
-        Singleton<EventDispatcher>.Instance.DispatchEvent(EventNames.DestinyHouseEvent, data2);
+        DestinyEvent evt = data.Unpack<DestinyEvent>();
+        Singleton<EventDispatcher>.Instance.DispatchEvent(EventNames.DestinyHouseEvent, evt);
     }
 
     private void onHRMarketEvent(Any data)

@@ -324,10 +324,10 @@ public class GamePanle : MonoBehaviour, KeyInputListener
         {
             if (mGame is LogicHomeGame)
             {
-                int mex = mGame.getMaxPlayerCount();
+                int maxPlayerCount = mGame.getMaxPlayerCount();
                 // In a two-player home game the opponent uses slot RoleAI_2 and rank index 2, not
                 // RoleAI_1.
-                if (mex == 2)
+                if (maxPlayerCount == 2)
                 {
                     GameObject AI1 = transform.Find("RoleAI_" + 2).gameObject;
                     UIRoleMessage AI = AI1.AddComponent<UIRoleMessage>();

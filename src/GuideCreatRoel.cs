@@ -20,8 +20,8 @@ public class GuideCreatRoel : MonoBehaviour ,KeyInputListener{
     GameObject mBtyRoleHead;
     #endregion
     bool isNext_1;
-    bool isNext_2;
-    bool isNext_3;
+    bool isListenKey;
+    bool isGoNext;
     Key mKey;
     void Awake() {
         mNotice_1 =  this.transform.Find("Notice_1").gameObject;
@@ -59,13 +59,13 @@ public class GuideCreatRoel : MonoBehaviour ,KeyInputListener{
         EventSystem.current.SetSelectedGameObject(mBtyRoleName);
          GuideCtrl.Instance.ChangerKeyAllow(false,true);
         mKey = Key.Down;
-        isNext_2 = true;
+        isListenKey = true;
         while (true) {
-            // isNext_2 opens a step and isNext_3 is set by keyReleased when mKey is released. Both
-            // are cleared together so the next step starts fresh.
-            if (isNext_3) {
-                isNext_2 = false;
-                isNext_3 = false;
+            // isListenKey opens a step and isGoNext is set by keyReleased when mKey is released.
+            // Both are cleared together so the next step starts fresh.
+            if (isGoNext) {
+                isListenKey = false;
+                isGoNext = false;
                 break;
             }
             yield return new WaitForFixedUpdate();
@@ -74,33 +74,33 @@ public class GuideCreatRoel : MonoBehaviour ,KeyInputListener{
         EventSystem.current.SetSelectedGameObject(mBtyRoleHead);
         TrueUI(mNotice_3);
         GuideCtrl.Instance.ChangerKeyAllow(true,true);
-        isNext_2 = true;
+        isListenKey = true;
         while (true) {
-            if (isNext_3) {
-                isNext_2 = false;
-                isNext_3 = false;
+            if (isGoNext) {
+                isListenKey = false;
+                isGoNext = false;
                 FalseUI(mNotice_3);
                 break;
             }
             yield return new WaitForFixedUpdate();
         }
         EventSystem.current.SetSelectedGameObject(mOKButton.gameObject);
-        isNext_2 = true;
+        isListenKey = true;
         // The last step advances only on OK while the OK button is selected, and the left/right
         // keys are blocked.
         mKey = Key.OK;
          GuideCtrl.Instance.ChangerKeyAllow(false,true);
         TrueUI(mNotice_4);
         while (true) {
-            if (isNext_3) {
+            if (isGoNext) {
                 FalseUI(mNotice_4);
                 GuideCtrl.Instance.ChangerKeyAllow(true,true);
                 break;
             }
             yield return new WaitForFixedUpdate();
         }
-        isNext_2 = false;
-        isNext_3 = false;
+        isListenKey = false;
+        isGoNext = false;
     }
 
     void FalseUI(GameObject f) {
@@ -120,8 +120,8 @@ public class GuideCreatRoel : MonoBehaviour ,KeyInputListener{
 
     public bool keyReleased(Key key) {
         // This never consumes other keys, so they still reach other listeners.
-        if (isNext_2  && key == mKey && mNameText.text != null ) {
-            isNext_3 = true;
+        if (isListenKey  && key == mKey && mNameText.text != null ) {
+            isGoNext = true;
             return true;
         }else if(key == Key.Up){
             return false;

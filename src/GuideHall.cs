@@ -17,8 +17,8 @@ public class GuideHall : MonoBehaviour, KeyInputListener {
     GameObject mRankNotice_1;
     GameObject mFreMatchNotice;
     GameObject mNewPlayNotice;
-    bool isNext_1;
-    bool isNext_1_2;
+    bool isListenKey;
+    bool isGoNext;
     GameObject mTaskPanel;
     int mPopCount;
     #endregion
@@ -75,7 +75,7 @@ public class GuideHall : MonoBehaviour, KeyInputListener {
     public void popWindow(bool pop) {
         if (pop) {
             mPopCount++;
-            isNext_1 = false;
+            isListenKey = false;
             StopCoroutine("FreeStarBty");
             // The stopped guide may have locked the keys while waiting to show; the popup needs them.
             GuideCtrl.Instance.ChangerKeyAllow(true, true);
@@ -84,8 +84,8 @@ public class GuideHall : MonoBehaviour, KeyInputListener {
             // The free guide restarts only when the last popup closes. An extra close would push
             // the count negative, and it would then never reach 0 again.
             if (mPopCount == 0) {
-                isNext_1 = true;
-                isNext_1_2 = false;
+                isListenKey = true;
+                isGoNext = false;
                 // The string form is needed so StopCoroutine("FreeStarBty") can stop it.
                 StartCoroutine("FreeStarBty");
             }
@@ -96,46 +96,46 @@ public class GuideHall : MonoBehaviour, KeyInputListener {
     #endregion
     IEnumerator FreeStarBty() {
 
-        isNext_1 = false;
+        isListenKey = false;
         GuideCtrl.Instance.ChangerKeyAllow(false, false);
 
-        isNext_1_2 = false;
+        isGoNext = false;
         yield return new WaitForSeconds(2F);
         Debug.Log("提示出现");
         this.transform.GetChild(0).gameObject.SetActive(true);
         GuideCtrl.Instance.ChangerKeyAllow(true, true);
-        isNext_1 = true;
+        isListenKey = true;
 
         while (true) {
             // It yields before checking, so a key released in the same frame that the hint
             // appeared still gets one frame before the hint closes.
             yield return new WaitForFixedUpdate();
-            if (isNext_1_2) {
+            if (isGoNext) {
                 this.transform.GetChild(0).gameObject.SetActive(false);
                 break;
             }
         }
-        isNext_1 = false;
-        isNext_1_2 = false;
+        isListenKey = false;
+        isGoNext = false;
     }
     IEnumerator HomeStarBty() {
         // This stops the free hint so that only the home hint (child 1) is active.
         StopCoroutine("FreeStarBty");
         this.transform.GetChild(0).gameObject.SetActive(false);
-        isNext_1 = false;
+        isListenKey = false;
         this.transform.GetChild(1).gameObject.SetActive(true);
         GuideCtrl.Instance.ChangerKeyAllow(true, true);
-        isNext_1_2 = false;
+        isGoNext = false;
         while (true) {
-            isNext_1 = true;
+            isListenKey = true;
             yield return new WaitForFixedUpdate();
-            if (isNext_1_2) {
+            if (isGoNext) {
                 this.transform.GetChild(1).gameObject.SetActive(false);
                 break;
             }
         }
-        isNext_1 = false;
-        isNext_1_2 = false;
+        isListenKey = false;
+        isGoNext = false;
 
     }
 
@@ -171,8 +171,8 @@ public class GuideHall : MonoBehaviour, KeyInputListener {
         }
 
         // Any key except Back closes the current hint.
-        if (isNext_1 && key != Key.Back) {
-            isNext_1_2 = true;
+        if (isListenKey && key != Key.Back) {
+            isGoNext = true;
             return true;
         }
         return false;

@@ -18,7 +18,7 @@ public class LogicGame : ILogic
     private GameMission mGameMission = new GameMission();
     private RoomInfo mRoomData;
     protected int mMaxPlayerCount;
-    protected string fm;
+    protected string mCurrentUid;
     public enum LoadingStatus
     {
         LS_Start,
@@ -49,18 +49,18 @@ public class LogicGame : ILogic
     }
     public virtual Player getActor()
     {
-        return PlayerManager.Instance.getPlayer(fm);
+        return PlayerManager.Instance.getPlayer(mCurrentUid);
     }
 
     public virtual string currentUid
     {
         get
         {
-            return fm;
+            return mCurrentUid;
         }
         set
         {
-            fm = value;
+            mCurrentUid = value;
         }
     }
 
@@ -274,7 +274,7 @@ public class LogicGame : ILogic
         Singleton<UIManager>.Instance.open(LogicManager.LogicType.LT_GAME, "LogicGame");
 
         // The current player defaults to the local user until currentUid is set.
-        fm = Singleton<UserInfo>.Instance.uid;
+        mCurrentUid = Singleton<UserInfo>.Instance.uid;
         Singleton<EventDispatcher>.Instance.RegistEventListener(EventNames.ActorArrivedEvent, new EventDispatcher.EventCallback(onActorArrived));
 
         Singleton<EventDispatcher>.Instance.RegistEventListener(EventNames.DiceAnimationCompleteEvent, new EventDispatcher.EventCallback(onDiceAniComplete));

@@ -44,7 +44,7 @@ public class LogicGuideGame : LogicGame
         mHand.Clear();
         mHand.Add(card(1));
         gameOver = false;
-        fm = Singleton<UserInfo>.Instance.uid;
+        mCurrentUid = Singleton<UserInfo>.Instance.uid;
         Singleton<UIManager>.Instance.open(LogicManager.LogicType.LT_GUDIE, "LogicGuideGame");
         Singleton<EventDispatcher>.Instance.RegistEventListener(EventNames.ActorArrivedEvent, onArrived);
         Singleton<EventDispatcher>.Instance.RegistEventListener(EventNames.DiceAnimationCompleteEvent, onDiceDone);
@@ -61,7 +61,7 @@ public class LogicGuideGame : LogicGame
         }
         Singleton<MapManager>.Instance.initialise();
         // The local player enters first, so it takes the "Role" slot and the AI "RoleAI_1".
-        mMe = enter(fm, Singleton<UserInfo>.Instance.nickName, Singleton<UserInfo>.Instance.headImage, "Nami", 1000000, 0);
+        mMe = enter(mCurrentUid, Singleton<UserInfo>.Instance.nickName, Singleton<UserInfo>.Instance.headImage, "Nami", 1000000, 0);
         mAi = enter(AiUid, "小财迷", "Handle_2", "BossCai", 100000, 33);
         Singleton<GlobalLoading>.Instance.finishLoading(false);
         // The first-roll hint runs beside the role introduction; its 4 s delay ends during the
@@ -166,7 +166,7 @@ public class LogicGuideGame : LogicGame
                 g.NoticeTreasure().StartTreasure();
                 break;
             case 4:
-                DestinyEvent d = new DestinyEvent { Uid = fm };
+                DestinyEvent d = new DestinyEvent { Uid = mCurrentUid };
                 d.CardList.Add(new DestinyCardInfo { Cid = 1, Good = true, Desc = "捡到钱包，奖励现金50000" });
                 d.CardList.Add(new DestinyCardInfo { Cid = 2, Good = false, Desc = "闯红灯，罚款20000" });
                 Singleton<EventDispatcher>.Instance.DispatchEvent(EventNames.DestinyHouseEvent, d);
@@ -189,7 +189,7 @@ public class LogicGuideGame : LogicGame
                 break;
             case 9:
                 g.NoticeDickWork().StartGuideWork();
-                HRMarketEvent h = new HRMarketEvent { Uid = fm };
+                HRMarketEvent h = new HRMarketEvent { Uid = mCurrentUid };
                 for (int i = 1; i <= 3; i++)
                 {
                     h.JobList.Add(job(i));
@@ -205,7 +205,7 @@ public class LogicGuideGame : LogicGame
                 // is hidden by the next step, so that step waits.
                 run(later(3.5f, () =>
                 {
-                    BuildingCreateEvent c = new BuildingCreateEvent { Uid = fm, OriginBuilding = land(1, 1, true) };
+                    BuildingCreateEvent c = new BuildingCreateEvent { Uid = mCurrentUid, OriginBuilding = land(1, 1, true) };
                     c.UpgradeBuildingList.Add(land(1, 2, true));
                     Singleton<EventDispatcher>.Instance.DispatchEvent(EventNames.BuildingCreateEvent, c);
                     g.NoticeUpHouse().StartGuideCreatHouse();
@@ -215,7 +215,7 @@ public class LogicGuideGame : LogicGame
                 g.NoticeUpHouse().StartGuideUpPanel();
                 run(later(1f, () =>
                 {
-                    BuildingUpgradeEvent u = new BuildingUpgradeEvent { Uid = fm, OriginBuilding = land(1, 2, true) };
+                    BuildingUpgradeEvent u = new BuildingUpgradeEvent { Uid = mCurrentUid, OriginBuilding = land(1, 2, true) };
                     u.UpgradeBuildingList.Add(land(1, 3, true));
                     Singleton<EventDispatcher>.Instance.DispatchEvent(EventNames.BuildingUpgradeEvent, u);
                 }));
@@ -242,7 +242,7 @@ public class LogicGuideGame : LogicGame
         GuideGameingCtrl.Instance.NoticeDick().ShowLandBuyGuide(false);
         if (index >= 0)
         {
-            Singleton<EventDispatcher>.Instance.DispatchEvent(EventNames.LandyBuyResponseEvent, new LandBuyResponse { Uid = fm, Result = 0 });
+            Singleton<EventDispatcher>.Instance.DispatchEvent(EventNames.LandyBuyResponseEvent, new LandBuyResponse { Uid = mCurrentUid, Result = 0 });
             mMe.animationState(PlayerController.State.Smile);
             pay(price);
             mMe.houseCount += 1;
@@ -272,7 +272,7 @@ public class LogicGuideGame : LogicGame
     {
         if (buildingID >= 0)
         {
-            Singleton<EventDispatcher>.Instance.DispatchEvent(EventNames.BuildingUpgradeResponseEvent, new BuildingUpgradeResponse { Uid = fm, Result = 0 });
+            Singleton<EventDispatcher>.Instance.DispatchEvent(EventNames.BuildingUpgradeResponseEvent, new BuildingUpgradeResponse { Uid = mCurrentUid, Result = 0 });
             mMe.animationState(PlayerController.State.Smile);
             BuildingInfo b = land(1, mArrive == 12 ? 2 : 3, true);
             pay(b.Price);
@@ -307,7 +307,7 @@ public class LogicGuideGame : LogicGame
             }
             else if (cardID == 2)
             {
-                ControlCardEvent e = new ControlCardEvent { Uid = fm };
+                ControlCardEvent e = new ControlCardEvent { Uid = mCurrentUid };
                 e.NumberList.Add(new int[] { 1, 2, 3, 4, 5, 6 });
                 Singleton<EventDispatcher>.Instance.DispatchEvent(EventNames.ControlCardUseEvent, e);
             }
@@ -348,7 +348,7 @@ public class LogicGuideGame : LogicGame
     /// </summary>
     public void CardHouse()
     {
-        CardHouseEvent e = new CardHouseEvent { Uid = fm };
+        CardHouseEvent e = new CardHouseEvent { Uid = mCurrentUid };
         e.CardList.Add(card(mCardHouse++ == 0 ? 1 : 2));
         e.CardList.Add(card(3));
         mHand.InsertRange(0, e.CardList);
@@ -358,7 +358,7 @@ public class LogicGuideGame : LogicGame
 
     public void TreasureEvent()
     {
-        Monopoly.TreasureEvent t = new Monopoly.TreasureEvent { Uid = fm, Name = "宝箱", Icon = "gold", Desc = "恭喜您发现了宝藏", Price = 50000 };
+        Monopoly.TreasureEvent t = new Monopoly.TreasureEvent { Uid = mCurrentUid, Name = "宝箱", Icon = "gold", Desc = "恭喜您发现了宝藏", Price = 50000 };
         Singleton<EventDispatcher>.Instance.DispatchEvent(EventNames.TreasureHouseEvent, t);
         money(mMe, t.Price);
         bet();
@@ -375,18 +375,18 @@ public class LogicGuideGame : LogicGame
 
     IEnumerator aiTurn()
     {
-        fm = mAi.uid;
+        mCurrentUid = mAi.uid;
         roll(4);
         yield return new WaitForSeconds(5f);
         BuildingInfo b = land(1, 3, true);
-        PayTollEvent toll = new PayTollEvent { Uid = fm, Building = b, AdditionByStreet = 20, Toll = b.Toll * 6 / 5 };
+        PayTollEvent toll = new PayTollEvent { Uid = mCurrentUid, Building = b, AdditionByStreet = 20, Toll = b.Toll * 6 / 5 };
         Singleton<EventDispatcher>.Instance.DispatchEvent(EventNames.PayTollEvent, toll);
         money(mMe, mAi.money);
         money(mAi, -mAi.money);
         yield return new WaitForSeconds(2.5f);
         mAi.bankrupt();
         Singleton<EventDispatcher>.Instance.DispatchEvent(string.Format(EventNames.BankruptEvent, mAi.uid), new BankruptEvent { Uid = mAi.uid });
-        fm = mMe.uid;
+        mCurrentUid = mMe.uid;
         GuideGameingCtrl.Instance.NoticeEndGame().ChangeAiRoleMessage();
     }
 
@@ -402,7 +402,7 @@ public class LogicGuideGame : LogicGame
     /// </summary>
     void bet()
     {
-        GameBetBegin b = new GameBetBegin { Uid = fm, Status = 0 };
+        GameBetBegin b = new GameBetBegin { Uid = mCurrentUid, Status = 0 };
         b.CardList.Add(mHand);
         Singleton<EventDispatcher>.Instance.DispatchEvent(EventNames.BetActiveEvent, b);
     }

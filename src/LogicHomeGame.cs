@@ -136,8 +136,8 @@ public class LogicHomeGame : LogicGame
 
     public string currentUid
     {
-        get { return fm; }
-        set { fm = value; }
+        get { return mCurrentUid; }
+        set { mCurrentUid = value; }
     }
 
     public override void rollDice()
@@ -219,7 +219,7 @@ public class LogicHomeGame : LogicGame
         {
             mLoadingStatus = LoadingStatus.LS_Complete;
             //设置一下第一个进入的为起始玩家
-            fm = palyerUid[0];
+            mCurrentUid = palyerUid[0];
         }
 
         // In the no-UI test path the actor rolls automatically so the match runs on its own.
@@ -271,7 +271,7 @@ public class LogicHomeGame : LogicGame
 
         Singleton<UIManager>.Instance.open(LogicManager.LogicType.LT_HOMEGAEM, "LogicHomeGame");
         // The local user is the actor until the first player enters and replaces this.
-        fm = Singleton<UserInfo>.Instance.uid;
+        mCurrentUid = Singleton<UserInfo>.Instance.uid;
 
         Singleton<EventDispatcher>.Instance.RegistEventListener(EventNames.ActorArrivedEvent, this.onActorArrived);
         Singleton<EventDispatcher>.Instance.RegistEventListener(EventNames.DiceAnimationCompleteEvent, this.onDiceAniComplete);

@@ -8,7 +8,7 @@ using UnityEngine.UI;
 public class TipManger : MonoBehaviour
 {
     NoticeMessage Notice;
-    List<GameObject> l = new List<GameObject>();
+    List<GameObject> tipObjects = new List<GameObject>();
     List<TipsInfo> lTip = new List<TipsInfo>();
     bool state = true;
     void Awake()
@@ -39,11 +39,11 @@ public class TipManger : MonoBehaviour
     {
         Singleton<EventDispatcher>.Instance.UnregistEventListener(EventNames.TipsEvent, TooltipEvent);
         Singleton<EventDispatcher>.Instance.UnregistEventListener(EventNames.NoticeEvent, NotiEvent);
-        for (int i=0;i< l.Count;i++)
+        for (int i=0;i< tipObjects.Count;i++)
         {
-            Destroy(l[i]);
+            Destroy(tipObjects[i]);
         }
-        l.Clear();
+        tipObjects.Clear();
         lTip.Clear();
     }
     private void TooltipEvent(EventBase eb)
@@ -76,15 +76,15 @@ public class TipManger : MonoBehaviour
     IEnumerator WaitTime(TipsInfo data)
     {
         state = false;
-        if (l.Count == 3)
+        if (tipObjects.Count == 3)
         {
-            RectTransform RectTransforms = l[0].GetComponent<RectTransform>();
+            RectTransform RectTransforms = tipObjects[0].GetComponent<RectTransform>();
             RectTransforms.DOAnchorPos3D(new Vector3(RectTransforms.anchoredPosition3D.x - 240, RectTransforms.anchoredPosition3D.y, RectTransforms.anchoredPosition3D.z), 0.24f / 1.2f);
-            l.RemoveAt(0);
+            tipObjects.RemoveAt(0);
         }
-        for (int i = 0; i < l.Count; i++)
+        for (int i = 0; i < tipObjects.Count; i++)
         {
-            RectTransform RectTransforms = l[i].GetComponent<RectTransform>();
+            RectTransform RectTransforms = tipObjects[i].GetComponent<RectTransform>();
             RectTransforms.DOAnchorPos3D(new Vector3(RectTransforms.anchoredPosition3D.x, RectTransforms.anchoredPosition3D.y + 160, RectTransforms.anchoredPosition3D.z), 0.24f / 1.2f);
         }
         GameObject layerTips = GameObject.Instantiate(Resources.Load("UI/Prefab/UI_Tips") as GameObject);
@@ -94,7 +94,7 @@ public class TipManger : MonoBehaviour
         layerTips.transform.parent = canvas.transform;
         layerTips.transform.localScale = Vector3.one;
         RectTransform rts = layerTips.GetComponent<RectTransform>();
-        l.Add(rts.gameObject);
+        tipObjects.Add(rts.gameObject);
         rts.anchoredPosition3D = new Vector3(-120, 270, 0);
         rts.DOAnchorPos3D(new Vector3(120, 270, 0), 0.24f / 1.2f).OnComplete(()=>
         {
@@ -106,7 +106,7 @@ public class TipManger : MonoBehaviour
         {
             Destroy(rts.gameObject);
         });
-        l.Remove(rts.gameObject);
+        tipObjects.Remove(rts.gameObject);
     }
 
 }
