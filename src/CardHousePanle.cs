@@ -119,7 +119,7 @@ public class CardHousePanle : MonoBehaviour , KeyInputListener
 
     public bool keyReleased(Key key)
     {
-        if (key == Key.A)
+        if (key == Key.Back)
         {
             clear();
             return true;

@@ -4,7 +4,7 @@ using Monopoly;
 using UnityEngine.EventSystems;
 
 /// <summary>
-/// The end-of-game results. Button A or the back-hall button leaves the game.
+/// The end-of-game results. Back or the back-hall button leaves the game.
 /// </summary>
 public class GameEndPanle : MonoBehaviour, KeyInputListener
 {
@@ -98,11 +98,11 @@ public class GameEndPanle : MonoBehaviour, KeyInputListener
 
 
     /// <summary>
-    /// Key A exits straight away, without the guide step or hiding the panel that the button does.
+    /// Back exits straight away, without the guide step or hiding the panel that the button does.
     /// </summary>
     public bool keyReleased(Key key)
     {
-        if (key == Key.A)
+        if (key == Key.Back)
         {
             mEnd.exit();
             return true;

@@ -59,11 +59,11 @@ public class GameLoseMessage : MonoBehaviour, KeyInputListener
     }
 
     /// <summary>
-    /// Key_A acts like the return button and exits the game.
+    /// Back acts like the return button and exits the game.
     /// </summary>
     public bool keyReleased(Key key)
     {
-        if (key == Key.Key_A)
+        if (key == Key.Back)
         {
             this.lg.exit();
             return true;

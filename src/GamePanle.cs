@@ -409,7 +409,7 @@ public class GamePanle : MonoBehaviour, KeyInputListener
 
     public bool keyReleased(Key key)
     {
-        if (key == Key.KEY_ESCAPE)
+        if (key == Key.Back)
         {
             // Confirming exits to the hall; cancelling resumes the dice choice or the panel that had the focus.
             Singleton<UIManager>.Instance.openCommonMsg("GamePanelExit",UIComomMsg.Type.OKAndCancel, "你确定退出游戏吗?", returnHall,closeCommom);

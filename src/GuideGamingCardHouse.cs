@@ -131,15 +131,15 @@ public class GuideGamingCardHouse : MonoBehaviour, KeyInputListener
     {
         if (GuideGameingCtrl.Instance.MKeyListen)
         {
-            // OK and Cancel never count as the direction key for this step; Cancel falls through
+            // OK and Back never count as the direction key for this step; Back falls through
             // to the exit prompt.
-            if (key != Key.OK && key != Key.Cancel)
+            if (key != Key.OK && key != Key.Back)
             {
                 mNextStep = true;
                 return true;
             }
         }
-        if (key == Key.Cancel)
+        if (key == Key.Back)
         {
             GuideGameingCtrl.Instance.exitGuide(EventSystem.current.currentSelectedGameObject);
             return true;

@@ -84,7 +84,7 @@ public class HRMarketPanle : MonoBehaviour, KeyInputListener
 
     public bool keyReleased(Key key)
     {
-        if (key== Key.KEY_ESCAPE)
+        if (key== Key.Back)
         {
             //如果是新手引导状态下，不让关闭
             if (Singleton<GuideHallManger>.Instance.isFrist("Work") && !(mHR is LogicHomeGame))

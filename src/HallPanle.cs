@@ -452,7 +452,7 @@ public class HallPanle : MonoBehaviour, KeyInputListener
     {
         switch (key)
         {
-            case Key.KC_ESCAPE:
+            case Key.Back:
 
                 // Escape asks before leaving. OK goes back to the logon logic, and Cancel moves
                 // selection back to the start button.

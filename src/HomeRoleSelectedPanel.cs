@@ -416,7 +416,7 @@ public class HomeRoleSelectedPanel : MonoBehaviour, KeyInputListener
     public bool keyReleased(Key key)
     {
         // The back key asks for confirmation before returning to the hall.
-        if (key == Key.BREAK)
+        if (key == Key.Back)
         {
             Singleton<UIManager>.Instance.openCommonMsg("HallPanelNotice", UIComomMsg.Type.OKAndCancel,
                 "是否确定返回大厅？", BackHall, null);

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 using Monopoly;
 
 /// <summary>
-/// Panel offering the landed plot for sale; it hides itself after buy, cancel, the A key or a buy
+/// Panel offering the landed plot for sale; it hides itself after buy, cancel, Back or a buy
 /// response.
 /// </summary>
 public class HouseMessage : MonoBehaviour, KeyInputListener
@@ -53,7 +53,7 @@ public class HouseMessage : MonoBehaviour, KeyInputListener
     {
         mData = data;
         // The current logic is cast to LogicGame; setData must run before onBuy, onCanelBuy or the
-        // A key, which all read mHouseB and mData.
+        // Back key, which all read mHouseB and mData.
         mHouseB = (LogicGame)Singleton<LogicManager>.Instance.getCurrent();
         this.Hspace_text.text = "￥" + Singleton<UIManager>.Instance.moneyChange(data.Price);
         Toll.text = "￥" + Singleton<UIManager>.Instance.moneyChange(data.Toll);
@@ -76,15 +76,15 @@ public class HouseMessage : MonoBehaviour, KeyInputListener
     }
     public bool keyReleased(Key key)
     {
-        if(key == Key.a)
+        if(key == Key.Back)
         {
-            // On the first "Work" guide outside a home game the A key is swallowed, so the player
+            // On the first "Work" guide outside a home game the Back key is swallowed, so the player
             // cannot skip the purchase.
             if(Singleton<GuideHallManger>.Instance.isFrist("Work") && !(mHouseB is LogicHomeGame))
                 return true;
             else
             {
-                // Releasing A declines the plot, as the cancel button does.
+                // Releasing Back declines the plot, as the cancel button does.
                 mHouseB.landBuyRequest(-1, mData.Price);
                 gameObject.SetActive(false);
                 return true;

@@ -9,14 +9,4 @@ public enum Key
     Up,
     Down,
     OK,
-    // Other spellings of the remote's back key used by the panels.
-    Cancel = Back,
-    BREAK = Back,
-    KC_ESCAPE = Back,
-    KEY_ESCAPE = Back,
-    back = Back,
-    A = Back,
-    a = Back,
-    Key_A = Back,
-    B = Back,
 }

@@ -188,7 +188,7 @@ public class LoginPanle : MonoBehaviour, KeyInputListener
 
     public bool keyReleased(Key key)
     {
-        if (key == Key.BREAK)
+        if (key == Key.Back)
         {
             // While the QR code is shown, the back key only closes it. Otherwise it asks whether
             // to quit.

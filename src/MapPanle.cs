@@ -96,7 +96,7 @@ public class MapPanle : MonoBehaviour, KeyInputListener
 
     public bool keyReleased(Key key)
     {
-        if (key == Key.BREAK)
+        if (key == Key.Back)
         {
             mHP.openUI(HallPanle.Type.Hall, null);
 

@@ -108,12 +108,12 @@ public class UIComomMsg : MonoBehaviour, KeyInputListener
     }
 
     /// <summary>
-    /// Releasing Key_A closes the box without running either callback; in a guide game it also
+    /// Releasing Back closes the box without running either callback; in a guide game it also
     /// leaves the guide.
     /// </summary>
     public bool keyReleased(Key key)
     {
-        if (key == Key.Key_A)
+        if (key == Key.Back)
         {
             EventSystem.current.SetSelectedGameObject(mPreSelected);
             UIManager.Instance.closeCommomMsgBox(mName);

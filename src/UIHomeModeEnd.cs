@@ -56,7 +56,7 @@ public class UIHomeModeEnd : MonoBehaviour, KeyInputListener
 
     public bool keyReleased(Key key)
     {
-        if (key == Key.back)
+        if (key == Key.Back)
         {
             mLogic.exit();
             return true;

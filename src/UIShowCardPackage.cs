@@ -7,7 +7,7 @@ using DG.Tweening;
 
 /// <summary>
 /// Slides in a panel for a bought card package, then deals its cards one by one. It hides itself
-/// after 2 seconds or on key A, whichever comes first.
+/// after 2 seconds or on Back, whichever comes first.
 /// </summary>
 public class UIShowCardPackage : MonoBehaviour , KeyInputListener
 {
@@ -114,11 +114,11 @@ public class UIShowCardPackage : MonoBehaviour , KeyInputListener
     }
 
     /// <summary>
-    /// Only the release of key A is consumed; all other keys pass through to other listeners.
+    /// Only the release of Back is consumed; all other keys pass through to other listeners.
     /// </summary>
     public bool keyReleased(Key key)
     {
-        if (key == Key.A)
+        if (key == Key.Back)
         {
             clear();
             return true;

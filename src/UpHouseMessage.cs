@@ -106,9 +106,9 @@ public class UpHouseMessage : MonoBehaviour ,KeyInputListener {
 	}
 
 	public bool keyReleased(Key key) {
-		// B acts like cancel, except during the first "Work" guide and in the home game. It
+		// Back acts like cancel, except during the first "Work" guide and in the home game. It
 		// returns true so the key is consumed.
-		if (key == Key.B && !(Singleton<GuideHallManger>.Instance.isFrist("Work"))&&!(mUphouse is LogicHomeGame)) {
+		if (key == Key.Back && !(Singleton<GuideHallManger>.Instance.isFrist("Work"))&&!(mUphouse is LogicHomeGame)) {
 			mUphouse.upgradeBuilding (mBlockIndex, -1);
 			this.gameObject.SetActive (false);
 			return true;

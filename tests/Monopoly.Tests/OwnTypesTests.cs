@@ -69,15 +69,15 @@ public class OwnTypesTests
         Assert.Equal(1, count);
     }
 
-    class BreakListener : KeyInputListener
+    class BackListener : KeyInputListener
     {
-        public bool gotBreak;
+        public bool gotBack;
         public bool keyPressed(Key key) { return false; }
         public bool keyReleased(Key key)
         {
-            if (key == Key.BREAK)
+            if (key == Key.Back)
             {
-                gotBreak = true;
+                gotBack = true;
                 return true;
             }
             return false;
@@ -90,10 +90,10 @@ public class OwnTypesTests
     }
 
     [Fact]
-    public void EscapeReachesAListenerTestingBreak()
+    public void EscapeReachesAListenerTestingBack()
     {
         InputKeyManager.Instance.globalInit();
-        BreakListener listener = new BreakListener();
+        BackListener listener = new BackListener();
         InputKeyManager.Instance.register(listener);
         GameObject driver = new GameObject("OwnTypes.KeyDriver");
         driver.AddComponent<KeyDriver>();
@@ -103,7 +103,7 @@ public class OwnTypesTests
         Host.Step(0.02f);
         Object.Destroy(driver);
         InputKeyManager.Instance.unregister(listener);
-        Assert.True(listener.gotBreak);
+        Assert.True(listener.gotBack);
     }
 
     [Fact]
