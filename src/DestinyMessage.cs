@@ -83,17 +83,17 @@ public class DestinyMessage : MonoBehaviour
 
     IEnumerator onClickFortunechoice()
     {
-        // The chosen card slides 200 units right for a fortune card and 200 left otherwise.
-        float x = mType == DestinyPanle.MessageType.FortuneMessage ? 200 : -200;
+        // The chosen card slides 200 units right for the left card and 200 left otherwise.
+        float x = mType == DestinyPanle.MessageType.Left ? 200 : -200;
         RectTransform rtF = GetComponent<RectTransform>();
         RectTransform rt = Bty.GetComponent<RectTransform>();
         rt.gameObject.SetActive(true);
         RectTransform fature = Fortune.GetComponent<RectTransform>();
         // The button is disabled so the card cannot be clicked again while it animates.
         Bty.enabled = false;
-        // The rotation angle differs by card type, 76.5 degrees against 103.5, so the two backs
+        // The rotation angle differs by side, 76.5 degrees against 103.5, so the two backs
         // turn different ways before the face is shown.
-        float y =(mType == DestinyPanle.MessageType.FortuneMessage)  ? 76.5f : 103.5f;
+        float y =(mType == DestinyPanle.MessageType.Left)  ? 76.5f : 103.5f;
         rt.DOLocalRotate(new Vector3(0,y, 0), 1).OnComplete(() =>
         {
            
@@ -122,7 +122,7 @@ public class DestinyMessage : MonoBehaviour
         RectTransform rtF = GetComponent<RectTransform>();
         rt.gameObject.SetActive(true);
         RectTransform fature = Fortune.GetComponent<RectTransform>();
-        float y = (mType == DestinyPanle.MessageType.FortuneMessage) ? 76.5f : 103.5f;
+        float y = (mType == DestinyPanle.MessageType.Left) ? 76.5f : 103.5f;
         rt.DOLocalRotate(new Vector3(0, y, 0), 1).OnComplete(() =>
         {
             rt.gameObject.SetActive(false);

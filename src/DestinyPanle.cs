@@ -10,9 +10,7 @@ public class DestinyPanle : MonoBehaviour
     public enum MessageType
     {
         Left,
-        Right,
-        // The left card, which slides right to the middle when chosen.
-        FortuneMessage = Left
+        Right
     }
     MessageType mType;
     /// <summary>

@@ -353,7 +353,7 @@ public class GameMission : SocketMission
             if (response.Reason == MoneyChangeReason.Passiveness)
             {
                 Singleton<AudioManager>.Instance.play(Singleton<PlayerManager>.Instance.getPlayer(this.mMain.currentUid).getModelName(), response.Count > 0 ? AudioActionType.MoneyIncrease : AudioActionType.MoneyDecrease, false);
-                Singleton<PlayerManager>.Instance.getPlayer(this.mMain.currentUid).animationState(response.Count > 0 ? PlayerController.State.MonryAdd : PlayerController.State.MonryMinus);
+                Singleton<PlayerManager>.Instance.getPlayer(this.mMain.currentUid).animationState(response.Count > 0 ? PlayerController.State.Smile : PlayerController.State.Sad);
             }
             // With a counterparty, both sides get the animation with opposite signs; for example,
             // Count 200 shows +200 on this player and -200 on OtherID.

@@ -190,7 +190,7 @@ public class HallPanle : MonoBehaviour, KeyInputListener
             mShop.setData(mHall.getShopInfo()["money"], type,obj, ticket);
         }
          
-        if (type == ShopPanel.ShopType.Mod && Singleton<UserInfo>.Instance.mGameCount <= 0)
+        if (type == ShopPanel.ShopType.ShopCount && Singleton<UserInfo>.Instance.mGameCount <= 0)
         {
             mShop.gameObject.SetActive(true);
             mShop.setData(mHall.getShopInfo()["hallModCount"], type, obj, ticket);

@@ -19,9 +19,6 @@ public class PlayerController : MonoBehaviour
         Sleep,
         Victory,
         CryLoop,
-        // Money gained / lost plays the gain / loss clip.
-        MonryAdd = Smile,
-        MonryMinus = Sad,
     }
 
     public delegate void OnTargetArrived();

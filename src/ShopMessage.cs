@@ -38,8 +38,8 @@ public class ShopMessage : MonoBehaviour
     }
     public void setData(ProductInfo info, GameObject obj, ShopPanel.ShopType type)
     {
-        // Gold tab items use the coin artwork, all others the money artwork.
-        string str = type == ShopPanel.ShopType.GoldTab ? "count_1_1" : "money_1_1" ;
+        // Play-count items use the count artwork, all others the money artwork.
+        string str = type == ShopPanel.ShopType.ShopCount ? "count_1_1" : "money_1_1" ;
         mSprite.sprite = Resources.Load<Sprite>("UI/Image/Shop/" + str);
         mData = info;
         mDesc.text = mData.Desc;

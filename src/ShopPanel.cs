@@ -17,10 +17,7 @@ public class ShopPanel : MonoBehaviour ,KeyInputListener
 		ShopCount,
 		ShopMoney,
 		ShopCardPage,
-		None,
-		// The play-count shop, by the names the hall and shop items use.
-		Mod = ShopCount,
-		GoldTab = ShopCount
+		None
 	}
 
 	private Text mTitle;
