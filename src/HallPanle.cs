@@ -128,8 +128,8 @@ public class HallPanle : MonoBehaviour, KeyInputListener
         // Money is formatted by UIManager rather than shown raw, while the play count is shown as
         // a plain integer in two places.
         mMoney.text = Singleton<UIManager>.Instance.moneyChange(Singleton<UserInfo>.Instance.money);
-        mGameCount.text = "剩余游戏次数：" + Singleton<UserInfo>.Instance.mGameCount + "次";
-        mCountText.text = Singleton<UserInfo>.Instance.mGameCount.ToString();
+        mGameCount.text = "剩余游戏次数：" + Singleton<UserInfo>.Instance.gameCount + "次";
+        mCountText.text = Singleton<UserInfo>.Instance.gameCount.ToString();
         mNoTiceCount.text = "小提示：入场费150万";
         NetImage netHeadImage = transform.Find("UI_Hall/RoleImage/Image/HeadMask/RoleHandle").GetComponent<NetImage>();
         // A head image beginning with "http" is loaded as a remote URL; any other value is treated
@@ -190,7 +190,7 @@ public class HallPanle : MonoBehaviour, KeyInputListener
             mShop.setData(mHall.getShopInfo()["money"], type,obj, ticket);
         }
          
-        if (type == ShopPanel.ShopType.ShopCount && Singleton<UserInfo>.Instance.mGameCount <= 0)
+        if (type == ShopPanel.ShopType.ShopCount && Singleton<UserInfo>.Instance.gameCount <= 0)
         {
             mShop.gameObject.SetActive(true);
             mShop.setData(mHall.getShopInfo()["hallModCount"], type, obj, ticket);

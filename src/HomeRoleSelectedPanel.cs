@@ -82,7 +82,7 @@ public class HomeRoleSelectedPanel : MonoBehaviour, KeyInputListener
     void Start()
     {
         mBtyStart.enabled = false;
-        mGameCount.text = "剩余游戏次数：" + Singleton<UserInfo>.Instance.mGameCount.ToString();
+        mGameCount.text = "剩余游戏次数：" + Singleton<UserInfo>.Instance.gameCount.ToString();
     }
 
     private void onBuyResponse(EventBase eb)
@@ -90,14 +90,14 @@ public class HomeRoleSelectedPanel : MonoBehaviour, KeyInputListener
         Monopoly.BuyProductResponse data = eb.eventValue as Monopoly.BuyProductResponse;
         if (data.Result == 0)
         {
-            mGameCount.text = "剩余游戏次数：" + Singleton<UserInfo>.Instance.mGameCount.ToString();
+            mGameCount.text = "剩余游戏次数：" + Singleton<UserInfo>.Instance.gameCount.ToString();
         }
     }
 
     void OnMatch()
     {
         // With no plays left, the shop opens and no match is started.
-        if (Singleton<UserInfo>.Instance.mGameCount <= 0)
+        if (Singleton<UserInfo>.Instance.gameCount <= 0)
         {
             mHp.initShop(ShopPanel.ShopType.ShopCount, mBtyStart.gameObject, 0);
             return;

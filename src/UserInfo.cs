@@ -148,7 +148,7 @@ public class UserInfo : Singleton<UserInfo>
 	/// <summary>
 	/// Despite the m prefix, this is a public property backed by the hall mode count.
 	/// </summary>
-	public long mGameCount {
+	public long gameCount {
 		get { return mHallModeCount; }
 		set{ mHallModeCount = value;}
 	}
