@@ -80,9 +80,3 @@ namespace DG.Tweening.Core
         }
     }
 }
-
-namespace DG.Tweening.Plugins.Options
-{
-    // The callers import this namespace but use nothing from it.
-    internal class PluginsOptionsPlaceholder { }
-}

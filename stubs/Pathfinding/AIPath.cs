@@ -108,15 +108,3 @@ namespace Pathfinding
         }
     }
 }
-
-namespace Pathfinding.JsonFx
-{
-    // The callers import this namespace but use nothing from it.
-    internal class PathfindingJsonFxPlaceholder { }
-}
-
-namespace Pathfinding.Serialization.JsonFx
-{
-    // The callers import this namespace but use nothing from it.
-    internal class PathfindingSerializationJsonFxPlaceholder { }
-}
