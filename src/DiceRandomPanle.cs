@@ -25,7 +25,7 @@ public class DiceRandomPanle : MonoBehaviour
     private CardInfo mData;
 
     public GamePanle mPl;   // 状态信号
-    private GameBetBegin mdata;
+    private GameBetBegin mBetData;
 
     private ILogic mGame;
 
@@ -52,7 +52,7 @@ public class DiceRandomPanle : MonoBehaviour
 
     public void SetData(Monopoly.GameBetBegin data, GamePanle gp)
     {
-        mdata = data;
+        mBetData = data;
         mPl = gp;
     }
     /// <summary>
@@ -62,14 +62,14 @@ public class DiceRandomPanle : MonoBehaviour
     public void Save()
     {
         Singleton<PlayerManager>.Instance.getPlayer(mDice.currentUid).showPathNumber(true);
-        int Tstatus = mdata.Status;
+        int Tstatus = mBetData.Status;
         int mtype = 0;
         // Status 1 plays the not-enough-stamina sound; cards can still be shown.
         if (Tstatus == 1)
         {
             mDiceButtonParent.SetActive(false);
             Singleton<AudioManager>.Instance.play(Singleton<PlayerManager>.Instance.getPlayer(mDice.currentUid).getModelName(), AudioActionType.NotEnoughStamina, false);
-            if (mdata.CardList.Count == 0)
+            if (mBetData.CardList.Count == 0)
             {
                 mtype = 1;
             }
@@ -93,14 +93,14 @@ public class DiceRandomPanle : MonoBehaviour
         int chooiceNumber = 0;
         // CardList may hold at most 8 cards, matching the slots made in init; a ninth would throw
         // on dCard.
-        for (int i = 0; i < mdata.CardList.Count; i++)
+        for (int i = 0; i < mBetData.CardList.Count; i++)
         {
 
             dCard[i].gameObject.SetActive(true);
-            dCard[i].setData(mdata.CardList[i], this, mPl);
+            dCard[i].setData(mBetData.CardList[i], this, mPl);
             // Status 1 selects the first card whose own Status is 1, and only once until mFrist is
             // reset.
-            if (Tstatus == 1 && mdata.CardList[i].Status == 1 && chooiceNumber == 0 && mFrist)
+            if (Tstatus == 1 && mBetData.CardList[i].Status == 1 && chooiceNumber == 0 && mFrist)
             {
                 mFrist = false;
                 dCard[i].Btychecked();
@@ -108,7 +108,7 @@ public class DiceRandomPanle : MonoBehaviour
             }
         }
         // Slots beyond this turn's cards are hidden, so none shows an earlier card.
-        for (int i = mdata.CardList.Count; i < dCard.Count; i++)
+        for (int i = mBetData.CardList.Count; i < dCard.Count; i++)
         {
             dCard[i].gameObject.SetActive(false);
         }
@@ -126,8 +126,8 @@ public class DiceRandomPanle : MonoBehaviour
         gameObject.SetActive(false);
         mPl.closePayToll();
         mPl.closeTreMessage();
-        // The path number is hidden for mdata.Uid, while Save showed it for mDice.currentUid.
-        Player mRoll = Singleton<PlayerManager>.Instance.getPlayer(mdata.Uid);
+        // The path number is hidden for mBetData.Uid, while Save showed it for mDice.currentUid.
+        Player mRoll = Singleton<PlayerManager>.Instance.getPlayer(mBetData.Uid);
         mRoll.showPathNumber(false);
         Debug.Log("点击骰子了++++++++++++++++++");
 
