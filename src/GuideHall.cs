@@ -126,6 +126,8 @@ public class GuideHall : MonoBehaviour, KeyInputListener {
         this.transform.GetChild(1).gameObject.SetActive(true);
         GuideCtrl.Instance.ChangerKeyAllow(true, true);
         isGoNext = false;
+        // It waits before it listens, so the release of the key that moved the focus here does not close it.
+        yield return new WaitForSeconds(0.5F);
         while (true) {
             isListenKey = true;
             yield return new WaitForFixedUpdate();

@@ -42,6 +42,13 @@ public class HallTests
             game.Press(KeyCode.Return);
             Assert.Null(game.Find(Task));
             game.Until(() => game.Find(Hall + "/NewGuideHolder/NoticeFreMatch") != null);
+            // Down: the home-mode hint replaces it and outlasts that key's release; the next key closes it
+            game.Press(KeyCode.DownArrow);
+            game.Wait(1);
+            Assert.Null(game.Find(Hall + "/NewGuideHolder/NoticeFreMatch"));
+            Assert.NotNull(game.Find(Hall + "/NewGuideHolder/NoticeNewPlayer"));
+            game.Press(KeyCode.UpArrow);
+            game.Until(() => game.Find(Hall + "/NewGuideHolder/NoticeNewPlayer") == null);
         }
     }
 
