@@ -246,10 +246,7 @@ public class SocketEngine
         }
         catch (SocketException se)
         {
-            if (se.SocketErrorCode != SocketError.WouldBlock)
-            {
-                processException(se.ErrorCode, se.Message);
-            }
+            processException(se.ErrorCode, se.Message);
         }
         catch (System.ObjectDisposedException ode)
         {
